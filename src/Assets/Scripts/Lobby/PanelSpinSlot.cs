@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class PanelSpinSlot : MonoBehaviour
+{
+    public PanelSpin _PanelSpin;
+
+    public void ImageTextChange(int value)
+    {
+        this.transform.SetParent(_PanelSpin.slotTransform[value], false);
+    }
+}

@@ -1,0 +1,9 @@
+using UnityEngine;
+
+public class PanelStore_Upgrade : MonoBehaviour
+{
+    void Start()
+    {
+        
+    }
+}

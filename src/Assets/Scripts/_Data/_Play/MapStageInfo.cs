@@ -1,0 +1,13 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MapStageInfo
+{
+	public int						stateClear;
+	public int						countStar;
+
+	public MapStageInfo()
+	{
+
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ChangeEnermyData : MonoBehaviour {
+
+	public GameObject objType01;
+	public GameObject objType02;
+}
