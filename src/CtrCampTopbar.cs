@@ -5,6 +5,12 @@ using UnityEngine.UI;
 
 public class CtrCampTopbar : MonoBehaviour
 {
+    public static class eContent
+    {
+        public const int SURVIVOR = 1;
+        public const int UPGRADE = 4;
+    }
+
     public TextMeshProUGUI textBullet;
     public TextMeshProUGUI textWood;
     public TextMeshProUGUI textFence;

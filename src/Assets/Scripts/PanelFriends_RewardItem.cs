@@ -29,7 +29,7 @@ public class PanelFriends_RewardItem : MonoBehaviour
 
     public int countBullet = 10;
 
-    public void InitData(int _id, bool _bComplete)
+    public void InitData(int _id, bool _bComplete = false)
     {
         this.indexReward_Friend = _id;
         this.bComplete = _bComplete;
@@ -69,7 +69,7 @@ public class PanelFriends_RewardItem : MonoBehaviour
         this.objButton_Finish.SetActive(false);
     }
 
-    public void SetData(int _id, bool _bComplete)
+    public void SetData(int _id, bool _bComplete = false)
     {
         this.indexReward_Friend = _id;
         this.count = Singleton<MgrData>.Instance.listFriends.Count;

@@ -33,6 +33,7 @@ public class MgrData : Singleton<MgrData> {
 	public int stateFacebookLike = 0;
 	public int stateTwitterLike = 0;
 	public int stateRenreviaLike = 0;
+	public int stateNanooLike { get { return stateRenreviaLike; } set { stateRenreviaLike = value; } }
 	
 	public int stateFacebookLogin = 0;
 	

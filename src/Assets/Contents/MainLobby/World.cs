@@ -374,9 +374,9 @@ public class World : Singleton<World> {
 		}
 	}
 	
-	public void LoadScene(string _name, bool value = true)
+	public void LoadScene(string _name, bool isFade = true)
 	{
-		Singleton<GameManager>.Instance.SceneLoad (_name, value);
+		Singleton<GameManager>.Instance.SceneLoad (_name, isFade);
 	}
 	
 	public void ReloadScene()
@@ -636,7 +636,7 @@ public class World : Singleton<World> {
 		}
 	}
 	
-	public void AddNewPlayer(int _id, int _tier, int _grade)
+	public void AddNewPlayer(int _id, int _tier, int _grade = 0)
 	{
 		if (_id == -1)
 			return;

@@ -8,6 +8,8 @@ using System;
 [System.Serializable]
 public class PlayerInfo
 {
+	public enum PlayerWeaponType { RIFLE, SNIPING, PISTOL, SMG }
+
 	public int index;	//! 인덱스
 	public int uniqueID = -1;	//! 인덱스
 

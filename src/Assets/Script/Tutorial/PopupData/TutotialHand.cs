@@ -264,7 +264,7 @@ public class TutotialHand : MonoBehaviour
         StartAnim();
     }
 
-    public void SetHand(bool _bRight)
+    public void SetHand(bool _bRight = false)
     {
         bRight = _bRight;
         objLeftHand.SetActive(!bRight);

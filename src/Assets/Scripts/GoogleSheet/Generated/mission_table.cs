@@ -4,39 +4,6 @@ using System;
 
 namespace Google2u
 {
-    public class mission_tableRow : IGoogle2uRow
-    {
-        private mission_tableRow() { }
-
-        public mission_tableRow(string in_RowKey,  string in_DifficultyLevel, string in_DifficultyLevelOrder, string in_Requirement, string in_Energy, string in_GPID, string in_FBID)
-        {
-            RowKey = in_RowKey;
-            DifficultyLevel = in_DifficultyLevel;
-            DifficultyLevelOrder = int.Parse(in_DifficultyLevelOrder);
-            Requirement = int.Parse(in_Requirement);
-            Energy = int.Parse(in_Energy);
-            GPID = in_GPID;
-            FBID = in_FBID;
-        }
-
-        public string RowKey;
-        //
-        // Getter Methods
-        //
-        public string GetDifficultyLevel() {return DifficultyLevel;}
-        public int GetDifficultyLevelOrder() {return DifficultyLevelOrder;}
-        public int GetRequirement() {return Requirement;}
-        public int GetEnergy() {return Energy;}
-        public string GetGPID() {return GPID;}
-        public string GetFBID() {return FBID;}
-        private string DifficultyLevel;
-        private int DifficultyLevelOrder;
-        private int Requirement;
-        private int Energy;
-        private string GPID;
-        private string FBID;
-    }
-
     public sealed class mission_table : IGoogle2uDB
     {
         //

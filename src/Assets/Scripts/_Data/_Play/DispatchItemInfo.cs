@@ -3,16 +3,19 @@ using UnityEngine;
 
 public enum DispatchItemState
 {
-	NONE,
-	READY,
-	CLEAR
+	disable,
+	wait,
+	ready,
+	active,
+	finish,
+	finishByBullet
 }
 
 [System.Serializable]
 public class DispatchItemInfo
 {
 	public int						indexItem;			//	1, 2, 3...
-	public DispatchItemState		state = DispatchItemState.NONE;
+	public DispatchItemState		state = DispatchItemState.disable;
 
 	public int						indexMap;
 	public int						countWeapon01;

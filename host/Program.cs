@@ -1,0 +1,24 @@
+// The start: plays the Unity player's part. Loads the saved PlayerPrefs, builds "StartScene", runs frames and reads commands from standard input.
+using System;
+
+namespace Host
+{
+	public static class Program
+	{
+		public static int Main(string[] args)
+		{
+			string prefs = Environment.GetEnvironmentVariable("GAME_PREFS") ?? "save.prefs.json";
+			Player player = new Player(prefs);
+			player.Start();
+			string line;
+			while (!player.Quitted && (line = Console.ReadLine()) != null)
+			{
+				if (line.Trim().Length == 0) continue;
+				Console.WriteLine("> " + line);
+				Console.Write(player.Run(line));
+			}
+			if (!player.Quitted) player.Quit();
+			return 0;
+		}
+	}
+}

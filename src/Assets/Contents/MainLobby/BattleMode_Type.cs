@@ -1,0 +1,6 @@
+public enum BattleMode_Type
+{
+	SearchMode,
+	StageMode,
+	ArcadeMode
+}

@@ -1,0 +1,6 @@
+public enum BookItemState
+{
+    disable,
+    enable,
+    wait
+}

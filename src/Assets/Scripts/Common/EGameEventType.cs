@@ -1,0 +1,4 @@
+public enum EGameEventType
+{
+	FindPlayer = 3
+}

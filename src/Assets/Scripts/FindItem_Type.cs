@@ -1,0 +1,7 @@
+public enum FindItem_Type
+{
+	Food,
+	Water,
+	Wood,
+	Parts
+}

@@ -1,0 +1,6 @@
+public enum PlayerState
+{
+    Idle = 0,
+    Serum = 1,
+    Dispatch = 1
+}

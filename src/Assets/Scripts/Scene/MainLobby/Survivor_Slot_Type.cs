@@ -1,0 +1,6 @@
+public enum Survivor_Slot_Type
+{
+    Empty,
+    Active,
+    Lock
+}

@@ -1,0 +1,6 @@
+public enum ListItem_Bullet_Type
+{
+    Ad,
+    Free,
+    Money
+}

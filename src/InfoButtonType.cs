@@ -1,0 +1,6 @@
+public enum InfoButtonType
+{
+    foodtank,
+    watertank,
+    fence
+}

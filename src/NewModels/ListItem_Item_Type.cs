@@ -1,0 +1,8 @@
+public enum ListItem_Item_Type
+{
+    Ad,
+    Bullet,
+    Cap,
+    Money,
+    Vip
+}

@@ -1,0 +1,7 @@
+public static class mgrWeapon
+{
+    public enum WeaponType
+    {
+        Bare = 4
+    }
+}

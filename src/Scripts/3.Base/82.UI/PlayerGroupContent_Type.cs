@@ -1,0 +1,7 @@
+public enum PlayerGroupContent_Type
+{
+    GroupInfo,
+    GamePlay,
+    Arcade,
+    VIP
+}

@@ -1,0 +1,6 @@
+public enum DmgZoneType
+{
+    Head,
+    Body,
+    Shield
+}

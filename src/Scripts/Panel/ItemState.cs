@@ -1,0 +1,6 @@
+public enum ItemState
+{
+    disable,
+    enable,
+    finish
+}

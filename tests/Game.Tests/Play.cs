@@ -1,0 +1,31 @@
+// Starts the game as the host does, on an empty save kept in memory, and reads what the scene holds.
+using Host;
+using UnityEngine;
+using UnityEngine.SceneManagement;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace Game.Tests
+{
+	public static class Play
+	{
+		public static Player Fresh()
+		{
+			PlayerPrefs.DeleteAll();
+			return Restart();
+		}
+
+		// A new start on the save as it stands.
+		public static Player Restart()
+		{
+			Player player = new Player(null);
+			player.Start();
+			return player;
+		}
+
+		public static string Scene { get { return SceneManager.GetActiveScene().name; } }
+
+		public static T Find<T>() where T : Object { return Object.FindObjectOfType<T>(); }
+	}
+}
