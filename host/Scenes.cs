@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using UnityEngine;
 
 namespace Host
@@ -27,17 +28,25 @@ namespace Host
 
 	public static partial class Scenes
 	{
-		static readonly Dictionary<string, Func<SceneSpec>> specs = new Dictionary<string, Func<SceneSpec>>
+		// A scene's spec: the method named after it (spaces left out), then each part "Name_Part(SceneSpec)" in name order.
+		static SceneSpec Spec(string name)
 		{
-			{ "StartScene", StartScene },
-		};
+			string key = name.Replace(" ", "");
+			MethodInfo main = typeof(Scenes).GetMethod(key, BindingFlags.Static | BindingFlags.NonPublic);
+			if (main == null) return null;
+			SceneSpec spec = (SceneSpec)main.Invoke(null, null);
+			foreach (MethodInfo part in typeof(Scenes).GetMethods(BindingFlags.Static | BindingFlags.NonPublic).Where(m => m.Name.StartsWith(key + "_")).OrderBy(m => m.Name))
+				part.Invoke(null, new object[] { spec });
+			return spec;
+		}
+
+		static readonly string[] names = { "StartScene", "Synopsis", "GunSelect", "Lobby Main", "Play Search", "Result Search", "Lobby Arcade", "Play Arcade", "Play Raid", "TestMap", "test_box" };
 
 		public static SceneSpec Current { get; private set; } = new SceneSpec();
 
 		public static void Build(string name)
 		{
-			if (!specs.TryGetValue(name, out Func<SceneSpec> spec)) throw new HostException("no scene " + name);
-			Current = spec();
+			Current = Spec(name) ?? throw new HostException("no scene " + name);
 			Engine.Suspend();
 			List<GameObject> built = new List<GameObject>();
 			try
@@ -61,7 +70,7 @@ namespace Host
 		// A Resources prefab: the component its path carries, in the current scene's spec or any other.
 		public static GameObject Prefab(string path)
 		{
-			SceneSpec spec = Current.Prefabs.ContainsKey(path) ? Current : specs.Values.Select(s => s()).FirstOrDefault(s => s.Prefabs.ContainsKey(path));
+			SceneSpec spec = Current.Prefabs.ContainsKey(path) ? Current : names.Select(Spec).FirstOrDefault(s => s != null && s.Prefabs.ContainsKey(path));
 			if (spec == null) return null;
 			Engine.Suspend();
 			try

@@ -117,6 +117,8 @@ namespace DG.Tweening
 		{
 			Engine.OnFrame -= Tick;
 			Engine.OnFrame += Tick;
+			Engine.OnReset -= tweens.Clear;
+			Engine.OnReset += tweens.Clear;
 			if (!Engine.PendingChecks.Contains(pending)) Engine.PendingChecks.Add(pending);
 			tweens.Add(t);
 		}

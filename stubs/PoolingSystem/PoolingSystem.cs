@@ -1,4 +1,4 @@
-// Stand-in for the PoolingSystem plug-in: keeps copies of registered prefabs under the pool and hands out inactive ones again before instantiating more; DestroyAPS deactivates an object back into the pool.
+// Stand-in for the PoolingSystem plug-in: keeps copies of the prefabs in its list (set in the scene) or added later, hands out inactive ones again before instantiating more; DestroyAPS deactivates an object back into the pool.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -11,6 +11,8 @@ public class PoolingSystem : MonoBehaviour
 		public GameObject prefab;
 		public int amount;
 	}
+
+	public PoolingItems[] poolingItems = new PoolingItems[0];
 
 	static PoolingSystem instance;
 	readonly Dictionary<string, GameObject> prefabs = new Dictionary<string, GameObject>();
@@ -25,7 +27,11 @@ public class PoolingSystem : MonoBehaviour
 		}
 	}
 
-	void Awake() { instance = this; }
+	void Awake()
+	{
+		instance = this;
+		foreach (PoolingItems item in poolingItems) AddPoolingItem(item);
+	}
 
 	public void AddPoolingItem(PoolingItems item)
 	{

@@ -34,8 +34,8 @@ namespace Spine
 	public class TrackEntry
 	{
 		public Animation Animation { get; internal set; }
-		public bool Loop { get; internal set; }
-		public float TrackTime { get; internal set; }
+		internal bool Loop;
+		internal float TrackTime;
 		public event AnimationState.TrackEntryDelegate Complete;
 
 		internal void Update(float delta)

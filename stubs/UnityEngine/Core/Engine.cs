@@ -12,6 +12,8 @@ namespace UnityEngine
 	{
 		public const float FrameStep = 1f / 30f;
 		public static event Action OnFrame;
+		// Raised by Reset, for stand-ins that keep work of their own.
+		public static event Action OnReset;
 		public static readonly List<Func<bool>> PendingChecks = new List<Func<bool>>();
 		public static Action<string> SceneBuilder;
 
@@ -383,6 +385,8 @@ namespace UnityEngine
 			destroys.Clear();
 			pendingScene = null;
 			suspended = 0;
+			Time.timeScale = 1f;
+			OnReset?.Invoke();
 		}
 	}
 }
