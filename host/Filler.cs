@@ -65,7 +65,8 @@ namespace Host
 				{
 					if (!(f.GetValue(owner) is UnityEngine.Object o && o)) f.SetValue(owner, Resolve(ft, owner, f.Name, key));
 				}
-				else if (f.GetValue(owner) != null) continue;
+				else if (f.GetValue(owner) is IList filled && (filled.Count > 0 || !spec.Sizes.ContainsKey(key))) continue;
+				else if (f.GetValue(owner) != null && !(f.GetValue(owner) is IList)) continue;
 				else if (ft == typeof(string)) f.SetValue(owner, "");
 				else if (ft.IsArray)
 				{
@@ -106,6 +107,11 @@ namespace Host
 			if (type == typeof(GameObject) || type == typeof(Transform) || type == typeof(RectTransform))
 			{
 				GameObject blank = type == typeof(RectTransform) ? NewChild(owner, name, true) : NewChild(owner, name, false);
+				if (spec.With.TryGetValue(key, out Type[] extra))
+				{
+					foreach (Type t in extra) Add(blank.AddComponent(t));
+					if (extra.Any(t => t.Assembly == game) && !spec.Active.Contains(key)) blank.SetActive(false);
+				}
 				return type == typeof(GameObject) ? (object)blank : blank.transform;
 			}
 			if (type.Assembly == game && !element)

@@ -22,8 +22,21 @@ namespace Host
 				{
 					{ "ObjectMove", new[] { typeof(Rigidbody2D) } },
 					{ "PanelLoading.textInfo", new[] { typeof(I2.Loc.Localize) } },
+					{ "CtrTitle.lightingSprite", new[] { typeof(LightningBolt) } },
 				},
 				Active = new HashSet<string> { "GameManager._PanelLoading", "GameManager._PanelTextAlram" },
+				Setup = f =>
+				{
+					// The title's panels: closed until the code opens them; the quit and update panels carry their scripts.
+					CtrTitle t = f.Get<CtrTitle>();
+					f.Add(f.AddWith(t.objQuit, typeof(PanelQuit), null));
+					f.Add(f.AddWith(t.objUpdateCheck, typeof(CtrUpdateCheck), null));
+					t.obj_FaceBookTooptip.AddComponent<RectTransform>();
+					f.Add(f.AddWith(t.obj_FaceBookTooptip, typeof(FacebookTooltip), null));
+					f.FillAll();
+					foreach (GameObject go in new[] { t.objQuit, t.objUpdateCheck, t.obj_FaceBook, t.obj_FaceBookTooptip, t.obj_Login_01, t.obj_Login_02, t.objWarningData, t.titleAnim, t.imagePressToPlay.gameObject, f.Get<CtrAndroidPermission>().popup })
+						go.SetActive(false);
+				},
 			};
 		}
 	}

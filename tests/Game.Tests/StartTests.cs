@@ -1,3 +1,4 @@
+using UnityEngine;
 using Xunit;
 
 namespace Game.Tests
@@ -11,6 +12,52 @@ namespace Game.Tests
 			Assert.Equal("StartScene", Play.Scene);
 			player.Run("click CtrStartScene.ClickStart");
 			Assert.Equal("GunSelect", Play.Scene);
+		}
+
+		[Fact]
+		public void FirstSurvivorEntersTheLobbyAndLaterStartsGoThere()
+		{
+			var player = Play.Fresh();
+			player.Run("click CtrStartScene.ClickStart");
+			player.Run("click FirstGunControl.SelectGun 1");
+			player.Run("click FirstGunControl.ClickPlayerOK");
+			Assert.Equal("Lobby Main", Play.Scene);
+			Assert.Equal(2, Assert.Single(Singleton<World>.Instance.listPlayer).playerID);
+			player.Run("quit");
+
+			player = Play.Restart();
+			player.Run("click CtrTitle.ClickStart");
+			Assert.Equal("Lobby Main", Play.Scene);
+			Assert.Equal(2, Assert.Single(Singleton<World>.Instance.listPlayer).playerID);
+		}
+
+		[Fact]
+		public void DeleteAllQuitsAndTheNextStartIsNew()
+		{
+			var player = Play.Fresh();
+			Singleton<World>.Instance.AddNewPlayer(2, 1);
+			Singleton<World>.Instance.SaveData();
+			player.Run("click CtrStartScene.ClickDeleteAll");
+			Assert.True(player.Quitted);
+
+			player = Play.Restart();
+			player.Run("click CtrStartScene.ClickStart");
+			Assert.Equal("GunSelect", Play.Scene);
+			Assert.Empty(Singleton<World>.Instance.listPlayer);
+		}
+
+		[Fact]
+		public void BackKeyAsksAndQuitEndsTheGame()
+		{
+			var player = Play.Fresh();
+			player.Run("key Escape");
+			player.Run("click PanelQuit.ClickCancel");
+			Assert.Null(Play.Find<PanelQuit>());
+			Assert.False(player.Quitted);
+
+			player.Run("key Escape");
+			player.Run("click PanelQuit.ClickQuit");
+			Assert.True(player.Quitted);
 		}
 	}
 }
