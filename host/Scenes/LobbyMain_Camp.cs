@@ -53,13 +53,14 @@ namespace Host
 			});
 			string[] popups = { "objPopupWaterTank", "objPopupFoodInven", "objPopupWell", "objPopupFarm", "objPopupWall", "objPopupWall_01", "objPopupWall_02" };
 			s.Empty.UnionWith(popups.Select(p => "LobbyMain_SurvivalInfo." + p));
+			// The tutorial's links into the camp point at the camp's own parts (set below).
+			string[] links = { "ctrPlayerLevelUp", "ctrPlayerUpgrade", "ctrUpgadeDetail", "ctrCampTopbar" };
+			s.Empty.UnionWith(links.Select(p => "Lobby_ResourceDataLink." + p));
 			Action<Filler> before = s.Setup;
 			s.Setup = f =>
 			{
 				before?.Invoke(f);
 				CtrCampManages camp = f.Get<CtrCampManages>();
-				camp._CtrCampTopbar.transform.SetParent(camp.transform, false);
-				camp._CtrCampTopbar.gameObject.SetActive(true);
 				f.Add(camp.panels[0].AddComponent<CampManageCamp>());
 				f.Add(CampChild(camp.panels[0], "resource").AddComponent<CampManageResource>());
 				f.Add(camp.panels[1].AddComponent<CampManageSurvivor>());
@@ -71,8 +72,15 @@ namespace Host
 				f.Add(survivor.panelUpgrade.AddComponent<CampMgr_SurvivorUpgrade>());
 				f.FillAll();
 				for (int i = 0; i < 3; i++) CampChild(f.Get<CampMgr_SurvivorUpgrade>().btnUpgrade.gameObject, "part" + i);
-				GameObject upgradeButton = f.Get<CampMgr_SurvivorDetail_Player>().objUpgradeButton;
-				upgradeButton.AddComponent<Button>();
+				f.Get<CampMgr_SurvivorDetail_Player>().objUpgradeButton.AddComponent<Button>();
+				// A new slot waits locked until a survivor or the slot count takes it.
+				foreach (CampMgr_Survivor_Slot slot in f.Get<CampMgr_Survivor_SlotMgr>().objPrefabItem.GetComponent<CampMgr_Survivor_Slots>().slot)
+					slot.type = Survivor_Slot_Type.Lock;
+				Lobby_ResourceDataLink link = f.Get<Lobby_ResourceDataLink>();
+				link.ctrPlayerLevelUp = f.Get<CtrPlayerDetail_LevelUp>();
+				link.ctrPlayerUpgrade = survivor;
+				link.ctrUpgadeDetail = f.Get<CampMgr_SurvivorUpgrade>();
+				link.ctrCampTopbar = camp._CtrCampTopbar;
 
 				// The building popups of the lobby map open from LobbyMain_SurvivalInfo; the wall popup holds the wall and fence parts.
 				CtrLobbyMapImage map = f.Get<CtrLobbyMapImage>();
@@ -135,9 +143,10 @@ namespace Host
 						{
 							Component value = field.GetValue(owner) as Component;
 							if (value && value.transform.IsChildOf(owner.transform) && seen.Add(value)) continue;
+							string key = field.DeclaringType.Name + "." + field.Name;
 							GameObject go = CampChild(owner.gameObject, field.Name);
-							Component own = f.AddWith(go, field.FieldType, field.DeclaringType.Name + "." + field.Name);
-							if (value) go.SetActive(value.gameObject.activeSelf);
+							Component own = f.AddWith(go, field.FieldType, key);
+							go.SetActive(Current.Active.Contains(key));
 							f.Add(own);
 							field.SetValue(owner, own);
 							seen.Add(own);

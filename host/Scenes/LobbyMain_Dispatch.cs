@@ -35,6 +35,7 @@ namespace Host
 				// The camp's fourth tab holds the dispatch; its ready panel is the one the slots open.
 				CtrDispatch dispatch = Carry(f, f.Get<CtrCampManages>(), "panels", 3, typeof(CtrDispatch)).GetComponent<CtrDispatch>();
 				Carry(f, dispatch, "panelReady", -1, typeof(CtrDispatchReady));
+				dispatch.objCancel.SetActive(false);
 				f.Add(f.AddWith(CampChild(dispatch.gameObject, "PanelDispatchInfo"), typeof(PanelDispatchInfo), null));
 				// Each slot shows one of its three forms: waiting for a new dispatch, ready to send, under way.
 				Type[] modes = { typeof(PanelDispatch_Item_Wait), typeof(PanelDispatch_Item_Ready), typeof(PanelDispatch_Item_Search) };

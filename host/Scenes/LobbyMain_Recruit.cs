@@ -10,12 +10,13 @@ namespace Host
 	{
 		static void LobbyMain_Recruit(SceneSpec s)
 		{
-			// The search: six slots (PanelSearch draws their order from six numbers), the last one paid in bullets.
+			// The search: six slots (PanelSearch draws their order from six numbers), the last one paid in bullets;
+			// the older list (PanelPlayerSearch, opened by PanelPlayer) shows the same found survivors, one item each.
 			s.Sizes["PanelSearch._PanelSearchSlot"] = 6;
 			s.Sizes["PanelSearchSlot.fxFirst"] = 5;
 			s.Sizes["PanelSearch_PlayerInfo.text_Skills"] = 3;
 			s.Sizes["PanelSearch_PlayerInfo.text_SkillTargets"] = 3;
-			s.Sizes["PanelPlayerSearch.searchPlayers"] = 4;
+			s.Sizes["PanelPlayerSearch.searchPlayers"] = 6;
 			s.Sizes["PanelPlayerSearch_Item.imgStars"] = 5;
 			s.Sizes["PanelPlayerSearch_Item.spriteBGs"] = 2;
 			s.Sizes["PanelPlayerSearch_Item.spriteWeapons"] = 4;

@@ -25,6 +25,8 @@ namespace Host
 			s.Prefabs["PanelSetting.objSynopsis"] = typeof(SynopsisController);
 			s.Prefabs["Lobby_ResourceDataLink.prefab_KeyPointGuide"] = typeof(Popup_Tutorial);
 			s.Prefabs["Lobby_ResourceDataLink.prefab_Review"] = typeof(Popup_Tutorial);
+			foreach (string help in new[] { "camp_food", "camp_water", "camp_defence", "training" })
+				s.Prefabs.TryAdd("Panels/Popup_help_" + help, typeof(PanelHelp));
 
 			s.Setup += f =>
 			{
@@ -40,6 +42,8 @@ namespace Host
 				synopsis._Synopsis[0].gameObject.SetActive(true);
 				synopsis._Synopsis[synopsis._Synopsis.Length - 1].isLast = true;
 				synopsis.skipObj.SetActive(false);
+				// Its pages were filled after it became a prefab: keep them out of the scene too.
+				Engine.MakeAsset(setting.objSynopsis);
 				// The news banners show only once their image has loaded.
 				foreach (RawImage banner in f.Get<PopupNews>().rawImagebanners) banner.gameObject.SetActive(false);
 				// Each of the tutorial hand's anchors sits over its own button.

@@ -22,7 +22,12 @@ namespace Host
 			s.With["GiftBox_Item.textTitle"] = new[] { typeof(Localize) };
 			s.With["PanelMission_Item.paramMgr_Mission"] = new[] { typeof(Localize) };
 			s.With["PanelMission_DailyItem.paramMgr_Mission"] = new[] { typeof(Localize) };
-			s.Active.UnionWith(new[] { "PanelStore.resourceInfo", "PanelStore_Bullet.items", "PanelMission.items", "PanelMission.items_day" });
+			s.Sizes["PanelSpin.slotTransform"] = 9;
+			s.Sizes["PanelSpin.spinSlots"] = 9;
+			s.With["PanelSpin.spinAnim"] = new[] { typeof(PanelSpinAnim) };
+			s.Prefabs["PanelFriends.objPrefabFriend"] = typeof(PanelFriends_Item);
+			s.Empty.UnionWith(new[] { "HiddenMenu.rouletteFree", "HiddenMenu.roulette" });
+			s.Active.UnionWith(new[] { "PanelSpin.spinSlots", "PanelStore.resourceInfo", "PanelStore_Bullet.items", "PanelMission.items", "PanelMission.items_day" });
 			s.Empty.UnionWith(new[] { "PanelMoreCap_Store.listItem", "PopupInApp.listItem" });
 			s.Prefabs["LobbyController.prefab_SpecialPack_01"] = typeof(PopupGet);
 			s.Prefabs["LobbyController.prefab_SpecialPack_02"] = typeof(PopupGet);
@@ -36,6 +41,7 @@ namespace Host
 			{
 				LobbyController lobby = f.Get<LobbyController>();
 				PanelStore store = f.Get<PanelStore>();
+				HiddenMenu menu = f.Get<HiddenMenu>();
 				store.canvasLobby = lobby.canvasLobby;
 				// The item store's list, one item of each way to pay: caps, bullets, money, VIP points, an ad.
 				StoreItem(f, store.panels[2], StoreItem_Type.Cap_Wood, 10, 100);
@@ -54,12 +60,21 @@ namespace Host
 				foreach (ListItem_Item_Bullet b in bullets) b.objButtonOK.AddComponent<Button>();
 				lobby.prefab_SpecialPack_01.GetComponent<PopupGet>().typePurchasePack = 1;
 				// The missions panel the hidden menu opens; each row knows its mission.
-				PanelMission mission = Carry(f, f.Get<HiddenMenu>(), "panelMission", -1, typeof(PanelMission)).GetComponent<PanelMission>();
+				PanelMission mission = Carry(f, menu, "panelMission", -1, typeof(PanelMission)).GetComponent<PanelMission>();
 				for (int i = 0; i < mission.items.Length; i++)
 				{
 					mission.items[i].indexMission = i;
 					for (int k = 0; k < 3; k++) new GameObject("slider" + k).transform.SetParent(mission.items[i].sliderProcess.transform, false);
 					mission.items[i].sliderProcess.transform.GetChild(2).gameObject.AddComponent<TextMeshProUGUI>();
+				}
+				// The hidden menu's roulettes are the lobby's spin panels; each spin's slots and animation events answer to it.
+				menu.rouletteFree = lobby.objSpinFree;
+				menu.roulette = lobby.objSpinSpecail;
+				foreach (GameObject go in new[] { lobby.objSpinFree, lobby.objSpinSpecail })
+				{
+					PanelSpin spin = go.GetComponent<PanelSpin>();
+					spin.spinAnim.GetComponent<PanelSpinAnim>()._PanelSpin = spin;
+					foreach (PanelSpinSlot slot in spin.spinSlots) slot._PanelSpin = spin;
 				}
 				PanelSetting setting = f.Get<PanelSetting>();
 				if (setting != null) Carry(f, setting, "panelCoupon", -1, typeof(Panel_InputCoupon)).SetActive(false);

@@ -51,12 +51,15 @@ namespace Host
 					{ "CtrEffectAnimation", new[] { typeof(SkeletonAnimation) } },
 					{ "TextMeshPro", new[] { typeof(MeshRenderer) } },
 				},
-				Active = new HashSet<string> { "CtrGame._ChangeBullet" },
-				Empty = new HashSet<string> { "AttackData_Melee.aniArea_Damage" },
+				Active = new HashSet<string> { "CtrGame._ChangeBullet", "CtrPlayer.shakeCam" },
+				Empty = new HashSet<string> { "AttackData_Melee.aniArea_Damage", "ShakeCamera.linkCam" },
 				Setup = f =>
 				{
 					CtrGame game = f.Get<CtrGame>();
 					Carry(f, game, "objPause", -1, typeof(PanelPause)).SetActive(false);
+					Carry(f, game, "popupVictory", -1, typeof(PopupVictory)).SetActive(false);
+					Carry(f, game, "popupVictoryStage", -1, typeof(PopupVictoryStage)).SetActive(false);
+					game.imgFadeInOut.gameObject.SetActive(false);
 					f.Get<CtrPlayer>().gameObject.tag = "Player";
 					f.Get<CtrMap>().objFenceLeft.AddComponent<SpriteRenderer>();
 					f.Get<CtrMap>().objFenceRight.AddComponent<SpriteRenderer>();
@@ -132,6 +135,7 @@ namespace Host
 					BattlePart(area, "aim", typeof(SkeletonAnimation)).transform.SetSiblingIndex(0);
 					BattlePart(area, "damage", typeof(SkeletonAnimation)).transform.SetSiblingIndex(1);
 				}
+				if (kind.GetField("transformThrowObject")?.GetValue(go.GetComponent(kind)) is Transform thrown) thrown.gameObject.AddComponent<SkeletonAnimation>();
 			}
 			if (row._defence_type != "null")
 			{

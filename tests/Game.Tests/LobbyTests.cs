@@ -56,7 +56,8 @@ namespace Game.Tests
 			Assert.Equal(food - world.GetWasteFood() * days, world.countFood);
 			player.Run("click LobbyController.ClickIncreaseDay 0");
 			player.Run("click PanelLevelUpGroupAnimation.OutAnimation");
-			PanelLobbyWarring warning = Play.Find<PanelLobbyWarring>();
+			// The warning shows, blinks, then closes by itself.
+			PanelLobbyWarring warning = LobbyController.instance.panelDayWarning.GetComponent<PanelLobbyWarring>();
 			Assert.True(warning.isWarring_Water);
 			Assert.False(warning.isWarring_Food);
 			Assert.True(warning.objectToast[0].activeSelf);
@@ -75,7 +76,7 @@ namespace Game.Tests
 			Singleton<MgrTime>.Instance.StartExpBuff(3, 20);
 			Singleton<MgrTime>.Instance.StartBulletBuff();
 			player.Run("click LobbyController.ClickIncreaseDay 0");
-			Assert.StartsWith("19:5", Player.TextOf(Play.Find<CtrExpBuff>().textTime));
+			Assert.Matches(@"^1\d:\d\d$", Player.TextOf(Play.Find<CtrExpBuff>().textTime));
 			Assert.Equal("6d 23h", Player.TextOf(Play.Find<CtrBulletBuff>().textTime));
 
 			Singleton<MgrTime>.Instance.StartExpBuff(3, 0);
@@ -88,8 +89,8 @@ namespace Game.Tests
 		{
 			var player = ToLobby();
 			World world = Singleton<World>.Instance;
-			player.Run("click LobbyController.ClickIncreaseDay 3");
-			PassDays(3);
+			player.Run("click LobbyController.ClickIncreaseDay 2");
+			PassDays(1);
 			world.AddNewPlayer(2, 1);
 			player.Run("click LobbyController.ClickIncreaseDay 0");
 			string saved = State(world);

@@ -46,7 +46,7 @@ namespace Game.Tests
 			Assert.Equal((found.playerID, found.playerTier, found.weaponDamage, found.headshotDamage, found.magazine, found.reload),
 				(got.playerID, got.playerTier, got.weaponDamage, got.headshotDamage, got.magazine, got.reload));
 			Assert.Equal(5, world.listSearchPlayer.Count);
-			Assert.False(found == world.listSearchPlayer[0]);
+			Assert.DoesNotContain(found, world.listSearchPlayer);
 			Assert.False(info.gameObject.activeSelf);
 		}
 
@@ -82,6 +82,33 @@ namespace Game.Tests
 			player.Run("click PanelSearch_PlayerInfo.ClickClose");
 			Assert.Equal((1, 6, search._PanelSearchSlot[0].cost - 1, 0), (world.listPlayer.Count, world.listSearchPlayer.Count, world.countCap, world.countBullet));
 			Assert.False(info.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void RescuedSurvivorIsRejectedOrRecruitedWithTableStats()
+		{
+			var player = ToLobby();
+			World world = Singleton<World>.Instance;
+			world.battleType = BattleMode_Type.SearchMode;
+			world.bSearchVictory = true;
+			world.mapID = Singleton<MgrData>.Instance.mapIdHelp = 101;
+			world.LoadScene("Result Search", false);
+			player.Wait(1);
+			Assert.True(Play.Find<PanelFindPlayer>().gameObject.activeSelf);
+			player.Run("click PanelFindPlayer.ClickReject");
+			Assert.Single(world.listPlayer);
+			Assert.True(Play.Find<CtrSearchResult>().objVictory.activeSelf);
+			world.LoadScene("Result Search", false);
+			player.Wait(1);
+			string name = Player.TextOf(Play.Find<PanelFindPlayer>().ctrPlayerCard.textPlayerName);
+			player.Run("click PanelFindPlayer.ClickRecruit");
+			Assert.Equal(2, world.listPlayer.Count);
+			PlayerInfo got = world.listPlayer[1];
+			Google2u.characterRow row = Google2u.character.Instance.Rows[got.playerID];
+			Google2u.weaponRow weapon = Google2u.weapon.Instance.GetRow("Weapon_" + row._weapon_id);
+			Assert.Equal((name, row._tier), (row._name, got.playerTier));
+			Assert.InRange(got.weaponDamage, weapon._min_damage - 0.001f, weapon._max_damage + 0.001f);
+			Assert.False(Play.Find<CtrSearchResult>().objFindPlayer.activeSelf);
 		}
 
 		[Fact]

@@ -34,7 +34,12 @@ namespace Game.Tests
 			player.Run("click PanelSetting.ClickSound");
 			Assert.True(Singleton<World>.Instance.isSOUNDmute);
 			Assert.Equal(0f, AudioListener.volume);
+			player.Run("click PanelSetting.ClickPush");
+			player.Run("click PanelSetting.ClickClose");
+			Assert.True(Singleton<World>.Instance.isPush);
+			Assert.Null(Play.Find<PanelSetting>());
 
+			player.Run("click HiddenMenu.ClickSetting");
 			LobbyController before = LobbyController.instance;
 			player.Run("click PanelSetting.ClickLanguage");
 			player.Run("click PanelSettingLanguage.ClcikLanguage 1");
@@ -43,7 +48,25 @@ namespace Game.Tests
 			Assert.Equal("Lobby Main", Play.Scene);
 			Assert.NotSame(before, Play.Find<LobbyController>());
 		}
-	
+
+		[Fact]
+		public void SettingsOpenCreditNewsAndSynopsis()
+		{
+			var player = NewGame();
+			player.Run("click HiddenMenu.ClickSetting");
+			player.Run("click PanelSetting.ClickCredit");
+			Assert.NotNull(Play.Find<PanelSettingCredit>());
+			Assert.False(LobbyController.instance.canvasLobby.activeSelf);
+			player.Run("click PanelSettingCredit.ClickClose");
+			Assert.Null(Play.Find<PanelSettingCredit>());
+			Assert.True(LobbyController.instance.canvasLobby.activeSelf);
+			player.Run("click PanelSetting.ClickNotice");
+			Assert.NotNull(Play.Find<PopupNews>());
+			player.Run("click PanelSetting.ClickSynopsis");
+			Assert.True(Play.Find<SynopsisController>().isLobby);
+			Assert.False(Play.Find<Camera>().enabled);
+		}
+
 		[Fact]
 		public void SnsLikeGivesItsRewardOnce()
 		{
@@ -82,6 +105,12 @@ namespace Game.Tests
 			player.Run("click TutotialHand.ClickHand");
 			Assert.Equal(2, Singleton<MgrTutorial>.Instance.indexTutorial);
 			Assert.True(LobbyController.instance.maps.activeSelf);
+			Assert.Equal(TutotialHand.TutotialHand_Type.Action_Map_Stream, link.tutotialHand.type);
+			Assert.Equal(link.posHand_Step03.transform.position, link.tutotialHand.transform.position);
+			// The stage, ready, search: the hand leads into the first battle.
+			for (int i = 0; i < 3; i++) player.Run("click TutotialHand.ClickHand");
+			Assert.Equal("Play Search", Play.Scene);
+			Assert.Equal(5, Singleton<MgrTutorial>.Instance.indexTutorial);
 		}
 
 		[Fact]
@@ -101,6 +130,33 @@ namespace Game.Tests
 			Assert.Equal(36, Singleton<MgrTutorial>.Instance.indexTutorial);
 			Assert.True(Singleton<MgrTutorial>.Instance.bEnableButton_Dispatch);
 			Assert.False(Lobby_ResourceDataLink.Instance.tutotialHand.gameObject.activeSelf);
+		}
+
+		[Fact]
+		public void HelpPopupOpensAsTheBackKeysPopupAndCloses()
+		{
+			var player = NewGame();
+			player.Run("click LobbyController.OpenAgit");
+			player.Run("click PanelBaseCamp_WaterInven.ClickInfo");
+			PanelHelp help = Play.Find<PanelHelp>();
+			Assert.Same(help.gameObject, MgrPopupObject.Instance.objPopupClone);
+			player.Run("click PanelHelp.ClickClose");
+			Assert.Null(Play.Find<PanelHelp>());
+		}
+
+		[Fact]
+		public void LostFirstWeekBattleOffersReplayByTheHand()
+		{
+			var player = NewGame();
+			for (int i = 0; i < 4; i++) player.Run("click TutotialHand.ClickHand");
+			TutotialHand hand = Play_ResourceDataLink.Instance.tutotialHand;
+			for (int k = 0; k < 40 && !hand.gameObject.activeSelf; k++) player.Wait(5f);
+			Assert.Equal(TutotialHand.TutotialHand_Type.Action_Replay_Search, hand.type);
+			CtrGame before = CtrGame.Instance;
+			player.Run("click TutotialHand.ClickHand");
+			Assert.Equal("Play Search", Play.Scene);
+			Assert.NotSame(before, CtrGame.Instance);
+			Assert.Equal(1, Singleton<World>.Instance.countDay);
 		}
 	}
 }

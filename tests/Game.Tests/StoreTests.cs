@@ -143,5 +143,24 @@ namespace Game.Tests
 			Assert.Contains("coupon refused, no such code: ZOMBIE2024", log.ToString());
 			Assert.Equal("", coupon.inputField.text);
 		}
+	
+		// The spin's end comes from its animation's event (PanelSpinAnim.EndPanelSpin), which the stand-in Animator does not raise.
+		[Fact]
+		public void FreeSpinOnceToGiftBoxThenSpecialSpinIsPaid()
+		{
+			var player = ToLobby();
+			MgrNetwork network = Singleton<MgrNetwork>.Instance;
+			player.Run("click HiddenMenu.ClickRoulette");
+			Assert.False(Play.Find<PanelSpin>().bSpecialMode);
+			player.Run("click PanelSpin.ClickSpin");
+			player.Run("click PanelSpinAnim.EndPanelSpin");
+			Assert.Single(network.listGiftItem);
+			Assert.True(PlayerPrefs2.GetBool("SpinFree"));
+			player.Run("click HiddenMenu.ClickRoulette");
+			Assert.True(Play.Find<PanelSpin>().bSpecialMode);
+			player.Run("click PanelSpin.ClickSpin");
+			Assert.Single(network.listGiftItem);
+			Assert.False(PlayerPrefs2.GetBool("SpinSpecial"));
+		}
 	}
 }

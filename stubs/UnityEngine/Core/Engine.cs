@@ -24,6 +24,7 @@ namespace UnityEngine
 		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		static int suspended;
 		static string pendingScene;
+		static bool sceneJustLoaded;
 
 		internal static string activeScene = "";
 
@@ -320,6 +321,7 @@ namespace UnityEngine
 				if (!root.keepOnLoad) DestroyNow(root);
 			destroys.RemoveAll(d => d.Key.destroyed);
 			activeScene = name;
+			sceneJustLoaded = true;
 			Time.timeSinceLevelLoad = 0;
 			if (SceneBuilder != null) SceneBuilder(name);
 			else Debug.LogError("Scene '" + name + "' couldn't be loaded: no scene builder.");
@@ -330,7 +332,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				return pendingScene != null || destroys.Count > 0 || invokes.Count > 0
+				return pendingScene != null || sceneJustLoaded || destroys.Count > 0 || invokes.Count > 0
 					|| coroutines.Any(c => !c.done) || PendingChecks.Any(f => f());
 			}
 		}
@@ -338,6 +340,7 @@ namespace UnityEngine
 		public static void Frame()
 		{
 			Time.Advance(FrameStep);
+			sceneJustLoaded = false;
 			MonoBehaviour[] live = Behaviours();
 			foreach (MonoBehaviour b in live)
 			{

@@ -154,7 +154,7 @@ public class CtrDispatchResult : MonoBehaviour
             balanceValue = 2.0f;
         }
 
-        float diffValue = Google2u.dispatch_map_table.Instance.Rows[item.info.indexItem]._difficult_add;
+        float diffValue = Google2u.dispatch_map_table.Instance.Rows[item.info.indexMap]._difficult_add;
 
         balanceValue += diffValue;
     }

@@ -111,7 +111,7 @@ public class CtrDispatchReady : MonoBehaviour {
             balanceValue = +1.6f;
         }
 
-        int addvalue = Google2u.dispatch_map_table.Instance.Rows[dispatchItemInfo.indexItem]._difficult_add;
+        int addvalue = Google2u.dispatch_map_table.Instance.Rows[dispatchItemInfo.indexMap]._difficult_add;
         balanceValue += addvalue;
     }
 

@@ -1,0 +1,37 @@
+using System.Linq;
+using Host;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class ModeTests
+	{
+		// The raid from the lobby: four survivors walk to their places and fire until the map's enemies are dead; a fifth is added and fires on command.
+		[Fact]
+		public void RaidSurvivorsKillTheEnemies()
+		{
+			Player player = Play.Fresh();
+			World world = Singleton<World>.Instance;
+			for (int id = 0; id < 6; id++) world.AddNewPlayer(id, 1);
+			world.SaveData();
+			player.Run("click CtrStartScene.ClickStart");
+			player.Run("click LobbyController.ClickRaidMode");
+			Assert.Equal("Play Raid", Play.Scene);
+			MgrPlayerRaid raid = Play.Find<MgrPlayerRaid>();
+			Assert.Equal(world.listPlayer.Take(4), raid.listPlayer.Take(4).Select(p => p.ctrPlayerAttack.playerInfo));
+			CtrEnermy[] enemies = CtrMap_Raid.Instance.GetComponentsInChildren<CtrEnermy>(true);
+			Assert.Equal(4, enemies.Length);
+			Assert.True(false, string.Join(" ", enemies.Select(e => e.transform.position + ":" + e.health + e.bDie)) + " " + string.Join(" ", raid.listPlayer.Select(p=>p.transform.position+""+p.gameObject.activeSelf)));
+
+			player.Run("click MgrPlayerRaid.ClickAddPlayer");
+			CtrPlayer_Raid added = raid.listPlayer[4];
+			Assert.Same(world.listPlayer[4], added.ctrPlayerAttack.playerInfo);
+			Assert.Equal((Vector2)raid.tfPos[4].position, (Vector2)added.transform.position);
+			added.OnPressFire();
+			Assert.True(added.bPressFire);
+			added.OnUpFire();
+			Assert.False(added.bPressFire);
+		}
+	}
+}
