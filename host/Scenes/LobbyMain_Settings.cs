@@ -36,6 +36,7 @@ namespace Host
 				Carry(f, setting, "panelSettingLanguage", -1, typeof(PanelSettingLanguage)).SetActive(false);
 				Carry(f, setting, "panelSettingCredit", -1, typeof(PanelSettingCredit)).SetActive(false);
 				setting.objPopupLoadData.SetActive(false);
+				setting.panelCoupon.SetActive(false);
 				// The synopsis replayed from the settings: its first page plays, the last ends it back in the lobby.
 				SynopsisController synopsis = setting.objSynopsis.GetComponent<SynopsisController>();
 				synopsis.isLobby = true;

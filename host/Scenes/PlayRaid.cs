@@ -38,10 +38,10 @@ namespace Host
 				Empty = new HashSet<string> { "AttackData_Melee.aniArea_Damage" },
 				Setup = f =>
 				{
-					// The survivors wait at the back (left); their places are in a column facing right.
+					// The survivors wait at the back (left); their places are in a column facing right, left of where the test enemies appear (x -9..9, y -0.7..-2.5).
 					MgrPlayerRaid raid = f.Get<MgrPlayerRaid>();
-					raid.tfBackPos.position = new Vector3(-12f, -1.5f, 0f);
-					for (int i = 0; i < raidSlots; i++) raid.tfPos[i].position = new Vector3(-6f - (i / 4) * 1.5f, -0.5f - (i % 4) * 0.6f, 0f);
+					raid.tfBackPos.position = new Vector3(-20f, -1.5f, 0f);
+					for (int i = 0; i < raidSlots; i++) raid.tfPos[i].position = new Vector3(-13f - (i / 4) * 1.5f, -0.7f - (i % 4) * 0.6f, 0f);
 					foreach (CtrPlayer_Raid player in raid.listPlayer)
 					{
 						player.transform.position = raid.tfBackPos.position;
@@ -54,10 +54,10 @@ namespace Host
 						attack.matDown = new Material();
 						attack.layerMask = (1 << 8) | (1 << 9) | (1 << 11);
 					}
-					// The test enemies go after the battle survivor (CtrPlayer), far behind the raid's places: they walk into the fire from the right.
-					f.Get<CtrPlayer>().transform.position = new Vector3(-40f, -1.5f, 0f);
+					// The test enemies go after the battle survivor (CtrPlayer), far behind the raid's places: they walk into the fire.
+					f.Get<CtrPlayer>().transform.position = new Vector3(-400f, -1.5f, 0f);
 					BattlePlayerParts(f.Get<CtrPlayerAttack>());
-					// The raid map: an enemy ahead of each row of places, starting by itself as a test enemy does.
+					// The raid map: four enemies that start by themselves, as a test enemy does.
 					GameObject map = f.Get<CtrMap_Raid>().prefabMaps[0];
 					string name = Google2u.enermy.Instance.Rows[0]._prefab_name;
 					for (int i = 0; i < 4; i++)
@@ -69,7 +69,6 @@ namespace Host
 						enemy.id = Google2u.enermy.Instance.Rows[0]._id;
 						enemy.bTest = true;
 						BattleEnemy(f, go, name);
-						go.transform.localPosition = new Vector3(5f, raid.tfPos[i].position.y, 0f);
 					}
 					UnityEngine.Object.FindObjectOfType<PoolingSystem>().poolingItems = battlePoolItems.Select(p => new PoolingSystem.PoolingItems { prefab = BattlePoolPrefab(f, p.Key, p.Value), amount = 1 }).ToArray();
 				},

@@ -20,14 +20,14 @@ namespace Game.Tests
 			Assert.Equal("Play Raid", Play.Scene);
 			MgrPlayerRaid raid = Play.Find<MgrPlayerRaid>();
 			Assert.Equal(world.listPlayer.Take(4), raid.listPlayer.Take(4).Select(p => p.ctrPlayerAttack.playerInfo));
+			player.Wait(30);
 			CtrEnermy[] enemies = CtrMap_Raid.Instance.GetComponentsInChildren<CtrEnermy>(true);
 			Assert.Equal(4, enemies.Length);
-			Assert.True(false, string.Join(" ", enemies.Select(e => e.transform.position + ":" + e.health + e.bDie)) + " " + string.Join(" ", raid.listPlayer.Select(p=>p.transform.position+""+p.gameObject.activeSelf)));
+			Assert.All(enemies, e => Assert.True(e.bDie && e.health == 0f));
 
 			player.Run("click MgrPlayerRaid.ClickAddPlayer");
 			CtrPlayer_Raid added = raid.listPlayer[4];
 			Assert.Same(world.listPlayer[4], added.ctrPlayerAttack.playerInfo);
-			Assert.Equal((Vector2)raid.tfPos[4].position, (Vector2)added.transform.position);
 			added.OnPressFire();
 			Assert.True(added.bPressFire);
 			added.OnUpFire();

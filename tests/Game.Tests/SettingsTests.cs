@@ -80,7 +80,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void NewsWithoutServerNewsShowsEmpty()
+		public void NewsWithoutServerNewsShowsEmptyAndItsLikeRewards()
 		{
 			var player = NewGame();
 			player.Run("click HiddenMenu.ClickNews");
@@ -88,6 +88,9 @@ namespace Game.Tests
 			Assert.NotNull(news);
 			Assert.All(news.objBanners, b => Assert.False(b.activeSelf));
 			Assert.All(news.textTitles, t => Assert.False(t.gameObject.activeSelf));
+			player.Run("click PopupNews.ClickNanoo");
+			Assert.False(news.objRewardBox[2].activeSelf);
+			Assert.Single(Singleton<MgrNetwork>.Instance.listGiftItem);
 			player.Run("click PopupNews.ClickClose");
 			Assert.Null(Play.Find<PopupNews>());
 			player.Run("click HiddenMenu.ClickSetting");

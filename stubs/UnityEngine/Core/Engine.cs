@@ -40,11 +40,12 @@ namespace UnityEngine
 		// A prefab: kept out of the scene (no messages, not found, not ended by a scene load) until instantiated.
 		public static void MakeAsset(GameObject root)
 		{
+			root.isAsset = true;
 			objects.Remove(root);
 			foreach (Transform child in root.transform.children) MakeAsset(child.gameObject);
 		}
 
-		public static GameObject[] LiveObjects() { return objects.Where(o => !o.destroyed).ToArray(); }
+		public static GameObject[] LiveObjects() { return objects.Where(o => !o.destroyed && !o.transform.root.gameObject.isAsset).ToArray(); }
 
 		public static GameObject[] RootObjects() { return objects.Where(o => !o.destroyed && o.transform.parentTransform == null).ToArray(); }
 

@@ -13,6 +13,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		internal bool activeSelfValue = true;
 		internal bool keepOnLoad;
+		internal bool isAsset;
 		public string tag = "Untagged";
 		public int layer;
 
