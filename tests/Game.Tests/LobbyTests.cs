@@ -51,6 +51,9 @@ namespace Game.Tests
 		{
 			var player = ToLobby();
 			World world = Singleton<World>.Instance;
+			// The survivor's rolled needs, pinned so that water runs short first.
+			world.listPlayer[0].wasteFood = 1;
+			world.listPlayer[0].wasteWater = 2;
 			int food = world.countFood, days = world.countWater / world.GetWasteWater() - 2;
 			PassDays(days);
 			Assert.Equal(food - world.GetWasteFood() * days, world.countFood);
