@@ -12,6 +12,7 @@ namespace Game.Tests
 	{
 		public static Player Fresh()
 		{
+			Random.InitState(1);
 			PlayerPrefs.DeleteAll();
 			return Restart();
 		}

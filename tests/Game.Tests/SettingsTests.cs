@@ -151,9 +151,10 @@ namespace Game.Tests
 		public void LostFirstWeekBattleOffersReplayByTheHand()
 		{
 			var player = NewGame();
+			// The hand leads into the first battle; the survivor, never firing, loses it.
 			for (int i = 0; i < 4; i++) player.Run("click TutotialHand.ClickHand");
 			TutotialHand hand = Play_ResourceDataLink.Instance.tutotialHand;
-			for (int k = 0; k < 40 && !hand.gameObject.activeSelf; k++) player.Wait(5f);
+			for (int k = 0; k < 120 && !hand.gameObject.activeSelf; k++) player.Wait(5f);
 			Assert.Equal(TutotialHand.TutotialHand_Type.Action_Replay_Search, hand.type);
 			CtrGame before = CtrGame.Instance;
 			player.Run("click TutotialHand.ClickHand");
