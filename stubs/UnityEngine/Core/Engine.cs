@@ -323,7 +323,6 @@ namespace UnityEngine
 			destroys.RemoveAll(d => d.Key.destroyed);
 			activeScene = name;
 			sceneJustLoaded = true;
-			Time.timeSinceLevelLoad = 0;
 			if (SceneBuilder != null) SceneBuilder(name);
 			else Debug.LogError("Scene '" + name + "' couldn't be loaded: no scene builder.");
 		}

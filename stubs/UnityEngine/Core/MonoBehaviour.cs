@@ -7,21 +7,9 @@ namespace UnityEngine
 	{
 		internal bool awoken, started, enabledCalled;
 
-		public bool useGUILayout { get; set; }
 
 		public Coroutine StartCoroutine(IEnumerator routine) { return Engine.StartCoroutine(this, routine); }
 
-		public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-
-		public Coroutine StartCoroutine(string methodName, object value)
-		{
-			var m = Engine.FindMethod(GetType(), methodName);
-			if (m == null) { Debug.LogError("Coroutine '" + methodName + "' couldn't be started!"); return null; }
-			var routine = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-			Coroutine c = Engine.StartCoroutine(this, routine);
-			if (c != null) c.methodName = methodName;
-			return c;
-		}
 
 		public void StopCoroutine(Coroutine routine) { Engine.StopCoroutines(this, c => c == routine); }
 
@@ -39,10 +27,7 @@ namespace UnityEngine
 
 		public void CancelInvoke(string methodName) { Engine.CancelInvoke(this, methodName); }
 
-		public bool IsInvoking() { return Engine.IsInvoking(this, null); }
 
-		public bool IsInvoking(string methodName) { return Engine.IsInvoking(this, methodName); }
 
-		public static void print(object message) { Debug.Log(message); }
 	}
 }

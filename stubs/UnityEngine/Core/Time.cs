@@ -10,9 +10,6 @@ namespace UnityEngine
 		public static float fixedDeltaTime { get { return Engine.FrameStep; } set { } }
 		public static float time { get; private set; }
 		public static float unscaledTime { get; private set; }
-		public static float realtimeSinceStartup { get { return unscaledTime; } }
-		public static float timeSinceLevelLoad { get; internal set; }
-		public static int frameCount { get; private set; }
 
 		internal static void Advance(float step)
 		{
@@ -20,8 +17,6 @@ namespace UnityEngine
 			deltaTime = step * timeScale;
 			unscaledTime += step;
 			time += deltaTime;
-			timeSinceLevelLoad += deltaTime;
-			frameCount++;
 		}
 	}
 }

@@ -4,10 +4,8 @@ namespace UnityEngine.SceneManagement
 	public struct Scene
 	{
 		public string name { get; internal set; }
-		public int buildIndex { get { return 0; } }
 	}
 
-	public enum LoadSceneMode { Single, Additive }
 
 	public static class SceneManager
 	{
@@ -15,8 +13,6 @@ namespace UnityEngine.SceneManagement
 
 		public static void LoadScene(string sceneName) { Engine.RequestScene(sceneName); }
 
-		public static void LoadScene(string sceneName, LoadSceneMode mode) { Engine.RequestScene(sceneName); }
 
-		public static AsyncOperation LoadSceneAsync(string sceneName) { Engine.RequestScene(sceneName); return new AsyncOperation(); }
 	}
 }
