@@ -60,7 +60,6 @@ namespace Spine
 			return entry;
 		}
 
-		public TrackEntry GetCurrent(int trackIndex) { return tracks.TryGetValue(trackIndex, out TrackEntry e) ? e : null; }
 
 		public void Update(float delta) { foreach (TrackEntry e in new List<TrackEntry>(tracks.Values)) e.Update(delta); }
 	}

@@ -14,7 +14,6 @@ namespace UnityEngine
 		public static NetworkReachability internetReachability { get { return NetworkReachability.ReachableViaLocalAreaNetwork; } }
 		public static bool isPlaying { get { return true; } }
 		public static int targetFrameRate { get; set; } = 30;
-		public static string loadedLevelName { get { return Engine.activeScene; } }
 
 		public static event Action quitting;
 
@@ -32,7 +31,6 @@ namespace UnityEngine
 	public static class SleepTimeout
 	{
 		public const int NeverSleep = -1;
-		public const int SystemSetting = -2;
 	}
 
 	public static class Screen
@@ -52,6 +50,5 @@ namespace UnityEngine
 		public static readonly System.Collections.Generic.HashSet<KeyCode> held = new System.Collections.Generic.HashSet<KeyCode>();
 
 		public static bool GetKey(KeyCode key) { return held.Contains(key); }
-		public static bool GetKeyDown(KeyCode key) { return held.Contains(key); }
 	}
 }

@@ -16,14 +16,9 @@ namespace UnityEngine
 		public static string GetString(string key) { return GetString(key, ""); }
 		public static string GetString(string key, string defaultValue) { return values.TryGetValue(key, out string v) ? v : defaultValue; }
 		public static void DeleteAll() { values.Clear(); }
-		public static void Save() { if (File != null) SaveTo(File); }
-
-		// The file the store is kept in (set by the host); null keeps it in memory only.
-		public static string File;
 
 		public static void LoadFrom(string path)
 		{
-			File = path;
 			values = System.IO.File.Exists(path) ? JsonSerializer.Deserialize<Dictionary<string, string>>(System.IO.File.ReadAllText(path)) : new Dictionary<string, string>();
 		}
 
