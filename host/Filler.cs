@@ -65,8 +65,7 @@ namespace Host
 				{
 					if (!(f.GetValue(owner) is UnityEngine.Object o && o)) f.SetValue(owner, Resolve(ft, owner, f.Name, key));
 				}
-				else if (f.GetValue(owner) is IList filled && (filled.Count > 0 || !spec.Sizes.ContainsKey(key))) continue;
-				else if (f.GetValue(owner) != null && !(f.GetValue(owner) is IList)) continue;
+				else if (f.GetValue(owner) is object value && !(value is IList empty && empty.Count == 0 && spec.Sizes.ContainsKey(key))) continue;
 				else if (ft == typeof(string)) f.SetValue(owner, "");
 				else if (ft.IsArray)
 				{

@@ -1,4 +1,5 @@
-// Part of "Lobby Main": the store's upgrade tab (store.panels[1]) with one list item of each battle upgrade.
+// Part of "Lobby Main": the store's upgrade tab (store.panels[1]) with one list item of each battle upgrade; the map detail's battle item change,
+// the battle item info panel and the hidden menu's strong box.
 using System;
 using UnityEngine;
 using UnityEngine.UI;
@@ -17,8 +18,20 @@ namespace Host
 		static void LobbyMain_Items(SceneSpec s)
 		{
 			foreach (Type t in upgradeItems) s.With[t.Name + ".objUpgrade"] = new[] { typeof(Button) };
+			// PanelItemChange: one item of each battle item kind (itemID = index, set by its Awake), each on a Button.
+			s.Sizes["PanelItemChange.items"] = Enum.GetValues(typeof(BattleItem_Type)).Length;
+			s.With["PanelItemChange_Item"] = new[] { typeof(Button) };
+			s.Active.Add("PanelItemChange.items");
+			s.Prefabs["Panels/Panel_battleitem_info"] = typeof(PanelBattleItemInfo);
+			s.Sizes["PanelBattleItemInfo.objSelected"] = 8;
+			s.Sizes["PanelBattleItemInfo.objTooltips"] = 8;
+			s.With["HiddenMenu.panelStrongBox"] = new[] { typeof(CtrStrongBox) };
+			StrongBoxSpec(s);
 			s.Setup += f =>
 			{
+				PanelItemChange change = f.Get<PanelItemChange>();
+				for (int i = 0; i < change.items.Length; i++) change.items[i].type = (BattleItem_Type)i;
+				StrongBoxParts(f.Get<CtrStrongBox>());
 				GameObject panel = f.Get<PanelStore>().panels[1];
 				foreach (Type t in upgradeItems)
 				{

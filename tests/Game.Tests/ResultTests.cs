@@ -37,5 +37,91 @@ namespace Game.Tests
 			Assert.Equal(water, world.countWater);
 			Assert.Equal(wood, world.countWood);
 		}
+
+		// A lost search: the survivor comes back infected; the serum choice costs one serum and heals, with none it heals nothing; both go home.
+		[Fact]
+		public void DefeatHealCostsASerum()
+		{
+			var player = StoreTests.ToLobby();
+			World world = Singleton<World>.Instance;
+			world.battleType = BattleMode_Type.SearchMode;
+			world.mapID = 101;
+			world.bSearchVictory = false;
+			foreach (int serums in new[] { 2, 0 })
+			{
+				world.countSerum = serums;
+				world.LoadScene("Result Search", false);
+				player.RunUntilIdle(30);
+				Assert.True(Play.Find<PanelSearchFail>().objFailMode.activeSelf);
+				Assert.Equal(1, world.currentPlayerInfo.stateSerum);
+				player.Run("click PanelSearchFail.ClickHeal02");
+				Assert.Equal("Lobby Main", Play.Scene);
+				Assert.Equal(System.Math.Max(serums - 1, 0), world.countSerum);
+				Assert.Equal(serums > 0 ? 0 : 1, world.currentPlayerInfo.stateSerum);
+			}
+		}
+
+		// A search whose time runs out: the time-out panel stops the game; 10 bullets buy 60 s more, fewer buy nothing.
+		[Fact]
+		public void TimeOutBuysAMinuteForTenBullets()
+		{
+			var player = StoreTests.ToLobby();
+			player.Run("click LobbyController.ClickIncreaseDay 10");
+			World world = Singleton<World>.Instance;
+			world.mapID = 101;
+			world.battleType = BattleMode_Type.SearchMode;
+			world.LoadScene("Play Search");
+			player.Wait(3f);
+			CountDown timer = CtrGame.Instance.timer;
+			timer.timeLeft = 0.5f;
+			player.Wait(1f);
+			PanelSearchFail fail = Play.Find<PanelSearchFail>();
+			Assert.True(false, fail.bFailMode + " " + fail.objFailMode.activeSelf + " " + fail.isActiveAndEnabled + " " + Time.timeScale + " " + fail.name);
+			Assert.True(fail.objTimeOutMode.activeSelf);
+			Assert.Equal(0f, Time.timeScale);
+			world.countBullet = 9;
+			player.Run("click PanelSearchFail.ClickTime02");
+			Assert.Equal(9, world.countBullet);
+			Assert.Equal(0f, timer.timeLeft);
+			world.countBullet = 15;
+			player.Run("click PanelSearchFail.ClickTime02");
+			Assert.Equal(5, world.countBullet);
+			Assert.Equal(60f, timer.timeLeft);
+			Assert.False(fail);
+		}
+
+		// The hidden menu's strong box, ready once the group reaches level 5: the wrong number gives nothing, the number MgrTime sent gives its bullets.
+		[Fact]
+		public void StrongBoxOpensWithItsNumberAndGivesItsBullets()
+		{
+			var player = StoreTests.ToLobby();
+			World world = Singleton<World>.Instance;
+			world.groupInfo.level = 5;
+			MgrTime time = Singleton<MgrTime>.Instance;
+			time.InitSafeBox();
+			player.Run("click HiddenMenu.ClickSafeBox");
+			CtrStrongBox box = Play.Find<CtrStrongBox>();
+			Assert.False(box.isEmpty);
+			string code = time.safeBox_Passward.ToString("0000");
+			int bullets = world.countBullet;
+			// Turning a wheel: its content dragged up, each drag step brings the next number to the centre.
+			box.numScrollPanels[0].myslotScroll.localPosition = new Vector3(0f, 1000f, 0f);
+			box.numScrollPanels[0].OnDrag(null);
+			if (box.GetLastNumCheck() != code)
+			{
+				player.Run("click CtrStrongBox.CheckingPassword");
+				Assert.Equal(bullets, world.countBullet);
+			}
+			for (int i = 0; i < 4; i++)
+			{
+				PopupStrongBox wheel = box.numScrollPanels[i];
+				wheel.myslotScroll.localPosition = new Vector3(0f, 1000f, 0f);
+				while (wheel.selectNum != code[i] - '0') wheel.OnDrag(null);
+			}
+			Assert.Equal(code, box.GetLastNumCheck());
+			player.Run("click CtrStrongBox.CheckingPassword");
+			Assert.Equal(bullets + 100, world.countBullet);
+			Assert.True(box.isBlock);
+		}
 	}
 }

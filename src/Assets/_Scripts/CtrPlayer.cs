@@ -52,6 +52,8 @@ public class CtrPlayer : MonoBehaviour {
 		World _world = Singleton<World>.Instance;
 		PlayerInfo _info = _world.currentPlayerInfo;
 		bool _bArcade = _world.battleType == BattleMode_Type.ArcadeMode;
+		// The arcade fires the special bullet (CtrPlayerAttack scores and kills only there in arcade, and spends no bullets for it).
+		bSpecialBulletMode = _bArcade;
 
 		GetDataFromDB (_info);
 

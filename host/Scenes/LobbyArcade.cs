@@ -1,0 +1,57 @@
+// Scene "Lobby Arcade": the arcade's lobby; the season's rank, the daily and season rewards, the weapon of the day, the survivor and the tickets to play.
+using System;
+using System.Collections.Generic;
+using I2.Loc;
+using UnityEngine;
+
+namespace Host
+{
+	public static partial class Scenes
+	{
+		static SceneSpec LobbyArcade()
+		{
+			return new SceneSpec
+			{
+				Roots = new[]
+				{
+					typeof(Camera), typeof(CtrArcadeLobby), typeof(CtrArcadeLobbyUI), typeof(MgrPopupObject), typeof(PanelArcadeLobby), typeof(PanelArcadeLobby_Left_Rank),
+					typeof(PanelArcadeLobby_RewardInfo_Day), typeof(PanelArcadeLobby_RewardInfo_Season), typeof(PanelArcadeLobby_WeaponInfo), typeof(PanelArcadeLobby_PlayInfo), typeof(PanelArcadeLobby_PlayerInfo),
+				},
+				Sizes = new Dictionary<string, int>
+				{
+					{ "PanelArcadeLobby_WeaponInfo.spriteWeapons", 4 }, { "PanelArcadeLobby_Rank_ListItem.objRanks", 3 }, { "PanelArcadeLobby_Left_Rank.listRankItem", 3 },
+					{ "ArcadeWorldScoreRankingList.gunActive", 4 },
+					{ "CtrPlayerCard.spriteBGs", 5 }, { "CtrPlayerCard.imgStars", 5 }, { "CtrPlayerCard.spriteRanks", 5 }, { "CtrPlayerCard.spriteWeapons", 4 },
+				},
+				Prefabs = new Dictionary<string, Type>
+				{
+					{ "ArcadeScroeRankingList.prefabItem", typeof(PanelArcadeLobby_Rank_ListItem) }, { "ArcadeWorldScoreRankingList.prefabBestRanker", typeof(PanelArcadeLobby_Rank_ListItem) },
+					{ "PanelPlayerChange_Arcade.objPrefabItem", typeof(Arcade_PlayerChangeItem) }, { "Panels/Panel_arcade_best", typeof(PanelArcadeLobby_Best) },
+				},
+				With = new Dictionary<string, Type[]>
+				{
+					{ "CtrArcadeLobbyUI.rankingList", new[] { typeof(ArcadeScroeRankingList) } },
+					{ "CtrArcadeLobbyUI.worldrankingList", new[] { typeof(ArcadeWorldScoreRankingList) } },
+					{ "PanelArcadeLobby_PlayerInfo.objChangePlayer", new[] { typeof(PanelPlayerChange_Arcade) } },
+					{ "PanelArcadeLobby_RewardInfo_Day.objEnableButton_DailyReward", new[] { typeof(UnityEngine.UI.Button) } },
+					{ "PanelArcadeLobby_RewardInfo_Season.objEnableButton_SeasonReward", new[] { typeof(UnityEngine.UI.Button) } },
+					{ "PanelArcadeLobby_Left_Rank.textSeasonRank", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
+					{ "PanelArcadeLobby_Left_Rank.textLeftTime", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
+				},
+				Active = new HashSet<string>
+				{
+					"PanelArcadeLobby_Left_Rank.loading", "ArcadeScroeRankingList._LoadingProgress", "ArcadeWorldScoreRankingList._LoadingProgress",
+					"PanelArcadeLobby_Left_Rank.myRankItem", "ArcadeScroeRankingList.myRankItem", "ArcadeWorldScoreRankingList.myRankItem",
+					"PanelArcadeLobby_PlayerInfo.playerCard", "Arcade_PlayerChangeItem.playerCard", "CtrPlayerCard.ctrPlayerUI", "PanelArcadeLobby_Rank_ListItem.ctrPlayerUI",
+				},
+				Setup = f =>
+				{
+					foreach (Camera camera in UnityEngine.Object.FindObjectsOfType<Camera>()) camera.gameObject.tag = "MainCamera";
+					f.Get<MgrPopupObject>().bArcadeLobby = true;
+					// The best-score panel opens on the lobby's canvas, beside the panel it hides.
+					f.Get<PanelArcadeLobby>().panels = f.Get<CtrArcadeLobby>().tfCanvas;
+				},
+			};
+		}
+	}
+}
