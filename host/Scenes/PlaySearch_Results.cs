@@ -1,4 +1,6 @@
-// Part of "Play Search": the battle's count-down (running, so the time can run out) and the stage victory popup's three stars, check boxes and conditions.
+// Part of "Play Search": the battle's count-down (running, so the time can run out), the time-out panel (PanelSearchFail not in fail mode) and the stage victory popup's three stars, check boxes and conditions.
+using UnityEngine;
+
 namespace Host
 {
 	public static partial class Scenes
@@ -6,6 +8,7 @@ namespace Host
 		static void PlaySearch_Results(SceneSpec s)
 		{
 			s.Active.Add("CtrGame.timer");
+			s.Setup += f => ((GameObject)Resources.Load("Panels/Panel_search_fail_timeout")).GetComponent<PanelSearchFail>().bFailMode = false;
 			foreach (string field in new[] { "objStars", "objCheckBoxs", "textInfos" }) s.Sizes["PopupVictoryStage." + field] = 3;
 		}
 	}

@@ -1,16 +1,14 @@
+using System.Collections.Generic;
 using System.Linq;
 using Host;
 using UnityEngine;
 using Xunit;
-using Xunit.Abstractions;
 
 namespace Game.Tests
 {
 	public class ArcadeTests
 	{
-		readonly ITestOutputHelper output;
-		public ArcadeTests(ITestOutputHelper output) { this.output = output; }
-
+		// A new player with the first gun (pistol, the arcade's weapon of a new save), then the arcade lobby.
 		static Player ToArcadeLobby()
 		{
 			var player = Play.Fresh();
@@ -22,16 +20,11 @@ namespace Game.Tests
 			return player;
 		}
 
-		[Fact]
-		public void Scratch()
+		// Aims at the head of the nearest enemy (head zone half a unit above its feet) and taps fire, until the kills are reached.
+		static void FightForHeadshots(Player player, int kills)
 		{
-			var err = new System.IO.StreamWriter("/tmp/arcade-test-err.txt"); err.AutoFlush = true; System.Console.SetError(err);
-			var player = ToArcadeLobby();
-			Play.Find<PanelArcadeLobby_PlayInfo>().ClickPlayArcade();
-			player.Wait(1f);
-			Assert.Equal("Play Arcade", Play.Scene);
 			CtrPlayerAttack attack = Play.Find<CtrPlayerAttack>();
-			for (float t = 0; t < 120 && Play.Scene == "Play Arcade"; t += 0.2f)
+			for (float t = 0; t < 60f && MgrEnermy.Instance.countEnermyKill < kills; t += 0.2f)
 			{
 				Vector3 me = CtrPlayer.Instance.transform.position;
 				CtrEnermy enemy = MgrEnermy.Instance.listEnermy.Where(e => !e.bDie).OrderBy(e => Mathf.Abs(e.transform.position.x - me.x)).FirstOrDefault();
@@ -40,13 +33,39 @@ namespace Game.Tests
 					CtrPlayer.Instance.bRight = enemy.transform.position.x > me.x;
 					float dy = enemy.transform.position.y + 0.5f - me.y;
 					if (Mathf.Abs(dy) > 0.1f) CtrPlayer.Instance.PlayerMove(0f, Mathf.Sign(dy));
-					else if (Mathf.Abs(enemy.transform.position.x - me.x) < 6f) { attack.Fire(); var hits = Physics2D.RaycastAll(new Vector2(me.x, me.y), CtrPlayer.Instance.bRight ? Vector2.right : Vector2.left, 6f, attack.layerMask.value); output.WriteLine("hits " + string.Join(",", hits.Select(h => h.collider.gameObject.name + h.collider.gameObject.layer)) + " zones " + string.Join(",", enemy.GetComponentsInChildren<BoxCollider2D>(true).Select(b => b.gameObject.name + b.enabled + b.gameObject.activeInHierarchy + b.transform.position))); }
+					else if (Mathf.Abs(enemy.transform.position.x - me.x) < 6f) attack.Fire();
 				}
 				player.Wait(0.2f);
-				if (Play.Scene == "Play Arcade") CtrPlayer.Instance.PlayerMoveEnd();
-				if (Play.Scene == "Play Arcade") output.WriteLine(string.Join(";", MgrEnermy.Instance.listEnermy.Select(e => e.transform.position.ToString() + e.bDie)) + " me " + CtrPlayer.Instance.transform.position + " bullets " + attack.GetType().GetField("countMagazine", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance|System.Reflection.BindingFlags.Public)?.GetValue(attack) + " fire " + attack.GetType().GetField("bFire", System.Reflection.BindingFlags.NonPublic|System.Reflection.BindingFlags.Instance).GetValue(attack) + " "+ t + " score " + attack.scoreArcade + " kills " + MgrEnermy.Instance.countEnermyKill + " enemies " + MgrEnermy.Instance.listEnermy.Count);
+				CtrPlayer.Instance.PlayerMoveEnd();
 			}
-			output.WriteLine(Play.Scene + " best " + Singleton<World>.Instance.groupInfo.arcadeBestScore);
+		}
+
+		static List<KeyValuePair<string, long>> Rankings()
+		{
+			object plugin = Singleton<MgrNetwork>.Instance.playNanoo;
+			return (List<KeyValuePair<string, long>>)plugin.GetType().GetField("ranking", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plugin);
+		}
+
+		// A ticket buys a battle; headshots score; when the survivor falls the score is the best, is sent to the rankings, and the arcade lobby is back.
+		[Fact]
+		public void ArcadeBattleScoresHeadshotsAndSendsTheScoreBackToTheLobby()
+		{
+			var player = ToArcadeLobby();
+			World world = Singleton<World>.Instance;
+			Play.Find<PanelArcadeLobby_PlayInfo>().ClickPlayArcade();
+			player.Wait(1f);
+			Assert.Equal("Play Arcade", Play.Scene);
+			Assert.Equal(4, world.arcadeInfo.countTicket);
+			FightForHeadshots(player, 3);
+			int score = Play.Find<CtrPlayerAttack>().scoreArcade;
+			Assert.True(score >= 3);
+			Assert.Equal(score.ToString(), Player.TextOf(Play.Find<ViewPlayer_Arcade>().textScore));
+			player.Wait(30f);
+			Assert.Equal("Lobby Arcade", Play.Scene);
+			Assert.Equal(score, world.groupInfo.arcadeBestScore);
+			Assert.Equal(1, world.arcadeInfo.countPlay);
+			Assert.Equal(score, Rankings().Single().Value);
+			Assert.EndsWith(" " + world.currentPlayerInfo.playerID, Rankings().Single().Key);
 		}
 	}
 }

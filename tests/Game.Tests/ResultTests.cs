@@ -76,7 +76,6 @@ namespace Game.Tests
 			timer.timeLeft = 0.5f;
 			player.Wait(1f);
 			PanelSearchFail fail = Play.Find<PanelSearchFail>();
-			Assert.True(false, fail.bFailMode + " " + fail.objFailMode.activeSelf + " " + fail.isActiveAndEnabled + " " + Time.timeScale + " " + fail.name);
 			Assert.True(fail.objTimeOutMode.activeSelf);
 			Assert.Equal(0f, Time.timeScale);
 			world.countBullet = 9;
