@@ -14,7 +14,7 @@ namespace Host
 			{
 				Roots = new[]
 				{
-					typeof(Camera), typeof(CtrArcadeLobby), typeof(CtrArcadeLobbyUI), typeof(MgrPopupObject), typeof(PanelArcadeLobby), typeof(PanelArcadeLobby_Left_Rank),
+					typeof(CtrArcadeLobby), typeof(CtrArcadeLobbyUI), typeof(MgrPopupObject), typeof(PanelArcadeLobby), typeof(PanelArcadeLobby_Left_Rank),
 					typeof(PanelArcadeLobby_RewardInfo_Day), typeof(PanelArcadeLobby_RewardInfo_Season), typeof(PanelArcadeLobby_WeaponInfo), typeof(PanelArcadeLobby_PlayInfo), typeof(PanelArcadeLobby_PlayerInfo),
 				},
 				Sizes = new Dictionary<string, int>
@@ -41,17 +41,29 @@ namespace Host
 				Active = new HashSet<string>
 				{
 					"PanelArcadeLobby_Left_Rank.loading", "ArcadeScroeRankingList._LoadingProgress", "ArcadeWorldScoreRankingList._LoadingProgress",
-					"PanelArcadeLobby_Left_Rank.myRankItem", "ArcadeScroeRankingList.myRankItem", "ArcadeWorldScoreRankingList.myRankItem",
-					"PanelArcadeLobby_PlayerInfo.playerCard", "Arcade_PlayerChangeItem.playerCard", "CtrPlayerCard.ctrPlayerUI", "PanelArcadeLobby_Rank_ListItem.ctrPlayerUI",
+					"PanelArcadeLobby_Left_Rank.myRankItem", "PanelArcadeLobby_PlayerInfo.playerCard", "Arcade_PlayerChangeItem.playerCard", "CtrPlayerCard.ctrPlayerUI", "PanelArcadeLobby_Rank_ListItem.ctrPlayerUI",
 				},
+				Empty = new HashSet<string> { "PanelArcadeLobby_Best.objPrevPanel" },
 				Setup = f =>
 				{
-					foreach (Camera camera in UnityEngine.Object.FindObjectsOfType<Camera>()) camera.gameObject.tag = "MainCamera";
 					f.Get<MgrPopupObject>().bArcadeLobby = true;
 					// The best-score panel opens on the lobby's canvas, beside the panel it hides.
 					f.Get<PanelArcadeLobby>().panels = f.Get<CtrArcadeLobby>().tfCanvas;
+					// Each ranking list shows the player's own line on its own item.
+					f.Get<ArcadeScroeRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeScroeRankingList>());
+					f.Get<ArcadeWorldScoreRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeWorldScoreRankingList>());
 				},
 			};
+		}
+
+		static PanelArcadeLobby_Rank_ListItem ArcadeOwnRankItem(Filler f, Component owner)
+		{
+			GameObject go = new GameObject("myRankItem");
+			go.transform.SetParent(owner.transform, false);
+			PanelArcadeLobby_Rank_ListItem item = (PanelArcadeLobby_Rank_ListItem)f.AddWith(go, typeof(PanelArcadeLobby_Rank_ListItem), null);
+			f.Add(item);
+			f.FillAll();
+			return item;
 		}
 	}
 }

@@ -102,6 +102,13 @@ namespace Host
 			f.Add(f.AddWith(go, type, null));
 			f.FillAll();
 			if (type == typeof(CtrSound)) go.GetComponent<AudioSource>().clip = new AudioClip { name = name, length = 0.5f };
+			// The bomb's burst lasts as its particles would and carries the zone that damages the enemies in it.
+			if (name == "CFXM_GroundExplosion_Bomb")
+			{
+				go.GetComponent<CtrEffect>().fDuration = 1f;
+				go.AddComponent<CircleCollider2D>().isTrigger = true;
+				go.AddComponent<BombDmgZone>();
+			}
 			Engine.MakeAsset(go);
 			return go;
 		}

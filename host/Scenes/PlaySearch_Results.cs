@@ -1,4 +1,5 @@
 // Part of "Play Search": the battle's count-down (running, so the time can run out), the time-out panel (PanelSearchFail not in fail mode) and the stage victory popup's three stars, check boxes and conditions.
+using System.Linq;
 using UnityEngine;
 
 namespace Host
@@ -8,7 +9,13 @@ namespace Host
 		static void PlaySearch_Results(SceneSpec s)
 		{
 			s.Active.Add("CtrGame.timer");
-			s.Setup += f => ((GameObject)Resources.Load("Panels/Panel_search_fail_timeout")).GetComponent<PanelSearchFail>().bFailMode = false;
+			s.Setup += f =>
+			{
+				((GameObject)Resources.Load("Panels/Panel_search_fail_timeout")).GetComponent<PanelSearchFail>().bFailMode = false;
+				// The stars and check marks are off until SetData turns on those won.
+				PopupVictoryStage popup = f.Get<PopupVictoryStage>();
+				foreach (GameObject go in popup.objStars.Concat(popup.objCheckBoxs)) go.SetActive(false);
+			};
 			foreach (string field in new[] { "objStars", "objCheckBoxs", "textInfos" }) s.Sizes["PopupVictoryStage." + field] = 3;
 		}
 	}

@@ -67,5 +67,73 @@ namespace Game.Tests
 			Assert.Equal(score, Rankings().Single().Value);
 			Assert.EndsWith(" " + world.currentPlayerInfo.playerID, Rankings().Single().Key);
 		}
-	}
+	
+		// Survivors of the first gun's weapon (the arcade's) and of another one, added to the save.
+		static int[] AddSurvivors(World world)
+		{
+			int pistol = Google2u.character.Instance.Rows.First(r => r._weapon_type == 0 && r._id != world.listPlayer[0].playerID)._id;
+			int rifle = Google2u.character.Instance.Rows.First(r => r._weapon_type == 2)._id;
+			world.AddNewPlayer(rifle, 1);
+			world.AddNewPlayer(pistol, 1);
+			return new[] { rifle, pistol };
+		}
+
+		// The change lists only the survivors of the arcade's weapon; the one picked becomes the current survivor and its card.
+		[Fact]
+		public void TheSurvivorChangeOffersOnlyTheArcadeWeaponAndThePickIsTheCard()
+		{
+			ToArcadeLobby();
+			World world = Singleton<World>.Instance;
+			int pistol = AddSurvivors(world)[1];
+			Play.Find<PanelArcadeLobby_PlayerInfo>().ClickChangePlayer();
+			PanelPlayerChange_Arcade change = Play.Find<PanelPlayerChange_Arcade>();
+			Arcade_PlayerChangeItem[] items = change.contentPlayer.GetComponentsInChildren<Arcade_PlayerChangeItem>();
+			Assert.Equal(new[] { 0, 2 }, items.Select(i => i.indexPlayer));
+			Assert.True(items[0].objSelected.activeSelf);
+			items[1].ClickPlayerItem();
+			Assert.Equal(2, world.indexPlayer);
+			Assert.False(items[0].objSelected.activeSelf);
+			change.ClosePlayerChange();
+			Assert.False(change.gameObject.activeSelf);
+			Assert.Equal(Google2u.character.Instance.Rows[pistol]._name, Player.TextOf(Play.Find<PanelArcadeLobby_PlayerInfo>().playerCard.textPlayerName));
+		}
+
+		// A battle needs a survivor of the arcade's weapon and a ticket; with none left the ticket offer opens instead.
+		[Fact]
+		public void PlayNeedsTheArcadeWeaponAndATicket()
+		{
+			var player = ToArcadeLobby();
+			World world = Singleton<World>.Instance;
+			AddSurvivors(world);
+			world.SetPlayerInfo(1);
+			player.Run("click PanelArcadeLobby_PlayInfo.ClickPlayArcade");
+			Assert.Equal("Lobby Arcade", Play.Scene);
+			Assert.Equal(5, world.arcadeInfo.countTicket);
+			world.SetPlayerInfo(0);
+			world.arcadeInfo.countTicket = 0;
+			player.Run("click PanelArcadeLobby_PlayInfo.ClickPlayArcade");
+			Assert.Equal("Lobby Arcade", Play.Scene);
+			Assert.True(Play.Find<PanelArcadeLobby_PlayInfo>().objPopupMoreCoin.activeSelf);
+		}
+
+		// Each reward is taken once: the daily one adds the exp bonus and its button stops; the season one hides its button.
+		[Fact]
+		public void DailyAndSeasonRewardsAreTakenOnce()
+		{
+			ToArcadeLobby();
+			World world = Singleton<World>.Instance;
+			PanelArcadeLobby_RewardInfo_Day day = Play.Find<PanelArcadeLobby_RewardInfo_Day>();
+			day.ClickReward_Daily();
+			Assert.Equal(100, world.groupInfo.addRate_Exp);
+			Assert.Equal(2, world.arcadeInfo.stateReceiveDailyReward);
+			Assert.False(day.objEnableButton_DailyReward.GetComponent<UnityEngine.UI.Button>().interactable);
+			Assert.True(day.objCompleteDailyReward.activeSelf);
+			Assert.False(day.objProcessDailyReward.activeSelf);
+			PanelArcadeLobby_RewardInfo_Season season = Play.Find<PanelArcadeLobby_RewardInfo_Season>();
+			Assert.True(season.objEnableButton_SeasonReward.activeSelf);
+			season.ClickReward_Season();
+			Assert.Equal(2, world.arcadeInfo.stateReceiveSeasonReward);
+			Assert.False(season.objEnableButton_SeasonReward.activeSelf);
+		}
+}
 }

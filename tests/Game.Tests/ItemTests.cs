@@ -1,3 +1,4 @@
+using System.Linq;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -24,6 +25,30 @@ namespace Game.Tests
 			player.Run("click ListItem_Upgrade_Can.ClickUpgrade");
 			Assert.Equal(level + 1, world.levelCan);
 			Assert.Equal(5, world.countCap);
+		}
+
+		// The map detail's item change: a kind the group has none of can't be chosen, one it has takes the survivor's slot when the panel closes.
+		[Fact]
+		public void ItemChangePutsTheChosenItemInTheSlot()
+		{
+			var player = StoreTests.ToLobby();
+			World world = Singleton<World>.Instance;
+			world.countBomb = 2;
+			world.countKnife = 0;
+			player.Run("click LobbyController.OpenMap");
+			Play.Find<CtrMapPanel>().stages[1].ClickActionStage();
+			player.Wait(1f);
+			player.Run("click CtrMapPanel.ClickMapReady");
+			player.Run("click PanelMapDetail.OpenItemChange");
+			PanelItemChange_Item[] items = Object.FindObjectsOfType<PanelItemChange_Item>();
+			items.Single(i => i.type == BattleItem_Type.Knife).ClickItem();
+			player.Wait(0.2f);
+			items.Single(i => i.type == BattleItem_Type.Bomb).ClickItem();
+			player.Wait(0.2f);
+			Assert.Equal("1", Player.TextOf(Play.Find<PanelItemChange>().textCount));
+			player.Run("click PanelItemChange.ClosePanel");
+			Assert.Equal((int)BattleItem_Type.Bomb, world.currentPlayerInfo.playerItemSlot01);
+			Assert.Equal(-1, world.currentPlayerInfo.playerItemSlot02);
 		}
 	}
 }

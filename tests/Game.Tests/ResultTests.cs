@@ -122,5 +122,38 @@ namespace Game.Tests
 			Assert.Equal(bullets + 100, world.countBullet);
 			Assert.True(box.isBlock);
 		}
+
+		// The last wave of a stage killed fast: the first clear pays 30 bullets, the stage keeps its stars and the victory popup shows them.
+		[Fact]
+		public void StageVictoryGivesFirstClearBulletsAndStars()
+		{
+			var player = StoreTests.ToLobby();
+			player.Run("click LobbyController.OpenMap");
+			Play.Find<CtrMapPanel>().stages[1].ClickActionStage();
+			player.Wait(1f);
+			player.Run("click CtrMapPanel.ClickStageReady");
+			Play.Find<CtrStagePanel>().stages[0].ClickStage();
+			player.Wait(1f);
+			Play.Find<PanelMapDetail>().ClickSearch();
+			player.Wait(3f);
+			Assert.Equal("Play Search", Play.Scene);
+			World world = Singleton<World>.Instance;
+			MgrData data = Singleton<MgrData>.Instance;
+			int bullets = world.countBullet;
+			data.stageMode_Wave = 2;
+			CtrGame game = CtrGame.Instance;
+			for (float t = 0; t < 120f && !game.popupVictoryStage.activeSelf; t += 0.5f)
+			{
+				foreach (CtrEnermy enemy in MgrEnermy.Instance.listEnermy.Where(e => !e.bDie).ToArray()) enemy.DamageKill();
+				player.Wait(0.5f);
+			}
+			player.Wait(0.5f);
+			PopupVictoryStage popup = game.popupVictoryStage.GetComponent<PopupVictoryStage>();
+			Assert.True(popup.gameObject.activeSelf);
+			Assert.Equal(bullets + 30, world.countBullet);
+			Assert.Equal(2, data.mapInfo.listStageInfo_Easy[0].countStar);
+			Assert.Equal(1, data.mapInfo.listStageInfo_Easy[1].stateClear);
+			Assert.Equal(new[] { true, true, false }, popup.objStars.Select(o => o.activeSelf).ToArray());
+		}
 	}
 }

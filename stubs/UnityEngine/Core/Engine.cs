@@ -388,7 +388,7 @@ namespace UnityEngine
 			destroys.Clear();
 			pendingScene = null;
 			suspended = 0;
-			Time.timeScale = 1f;
+			Time.Reset();
 			OnReset?.Invoke();
 		}
 	}

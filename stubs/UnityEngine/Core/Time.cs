@@ -11,6 +11,12 @@ namespace UnityEngine
 		public static float time { get; private set; }
 		public static float unscaledTime { get; private set; }
 
+		internal static void Reset()
+		{
+			time = unscaledTime = deltaTime = unscaledDeltaTime = 0f;
+			timeScale = 1f;
+		}
+
 		internal static void Advance(float step)
 		{
 			unscaledDeltaTime = step;

@@ -195,14 +195,14 @@ public class CtrStrongBox : MonoBehaviour
             PlayerPrefs2.SetBool("bLocalSafeBox", true);
         
 
-        Singleton<MgrTime>.Instance.SetSafeBoxPassward();
-
         if (Singleton<MgrTime>.Instance.safeBox_itemIndex == 0)
             World.Instance.countBullet += 30;
         else if (Singleton<MgrTime>.Instance.safeBox_itemIndex == 1)
             World.Instance.countBullet += 50;
         else
             World.Instance.countBullet += 100;
+
+        Singleton<MgrTime>.Instance.SetSafeBoxPassward();
 
         LobbyController.instance.lobbyResourceInfo.SetData();
     }

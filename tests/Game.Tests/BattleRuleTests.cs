@@ -1,0 +1,158 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class BattleRuleTests
+	{
+		// The survivor of the gun select (gun 0: a pistol) sent to the search of map 101, as BattleTests does.
+		static Host.Player ToBattle()
+		{
+			var player = Play.Fresh();
+			player.Run("click CtrStartScene.ClickStart");
+			player.Run("click FirstGunControl.SelectGun 0");
+			World world = Singleton<World>.Instance;
+			world.SetPlayerInfo(0);
+			world.mapID = 101;
+			world.battleType = BattleMode_Type.SearchMode;
+			world.LoadScene("Play Search");
+			player.Wait(1f);
+			return player;
+		}
+
+		// The battle again with the chosen survivor.
+		static void Rebattle(Host.Player player, int index)
+		{
+			Singleton<World>.Instance.SetPlayerInfo(index);
+			Singleton<World>.Instance.LoadScene("Play Search");
+			player.Wait(1f);
+		}
+
+		// The first survivor again through World.AddPlayer (the save loader's call), with the given penetration rate and item slot, and no spread.
+		static int AddSurvivor(int penetrationRate, int itemSlot = -1)
+		{
+			World w = Singleton<World>.Instance;
+			PlayerInfo p = w.listPlayer[0];
+			w.AddPlayer(p.playerID, p.playerTier, p.playerGrade, p.playerLevel, p.playerWeaponLevel, p.wasteFood, p.wasteWater, p.weaponDamage, p.headshotDamage,
+				p.attackRange, p.attackDelay, p.reload, p.moveSpeed, 0f, 0f, penetrationRate, p.magazine, p.burstNum, itemSlot);
+			return w.listPlayer.Count - 1;
+		}
+
+		// The given number of live enemies of the wave, once they have come.
+		static CtrEnermy[] Enemies(Host.Player player, int count)
+		{
+			for (int i = 0; i < 100 && MgrEnermy.Instance.listEnermy.Count(e => !e.bDie) < count; i++) player.Wait(0.2f);
+			return MgrEnermy.Instance.listEnermy.Where(e => !e.bDie).Take(count).ToArray();
+		}
+
+		[Fact]
+		public void AShotDealsTheWeaponsDamageToTheBodyAndTheHeadshotRateMoreToTheHead()
+		{
+			var player = ToBattle();
+			CtrPlayerAttack attack = Play.Find<CtrPlayerAttack>();
+			CtrEnermy enemy = Enemies(player, 1)[0];
+			enemy.transform.position = new Vector3(2f, 0f, 0f);
+			float before = enemy.health;
+			attack.Fire();
+			player.Wait(0.2f);
+			Assert.Equal(before - attack.fDamage, enemy.health, 3);
+			player.Wait(1f);
+			enemy.transform.position = new Vector3(2f, -0.5f, 0f);
+			before = enemy.health;
+			attack.Fire();
+			player.Wait(0.2f);
+			Assert.Equal(before - attack.fDamage * CtrPlayer.Instance.data.addDmg_headshot, enemy.health, 3);
+		}
+
+		[Fact]
+		public void AShotGoesOnToTheEnemyBehindOnlyAsThePenetrationRateAllows()
+		{
+			var player = ToBattle();
+			int through = AddSurvivor(1000), stopped = AddSurvivor(0);
+			foreach (int index in new[] { through, stopped })
+			{
+				Rebattle(player, index);
+				CtrEnermy[] two = Enemies(player, 2);
+				two[0].transform.position = new Vector3(2f, 0f, 0f);
+				two[1].transform.position = new Vector3(3.5f, 0f, 0f);
+				float[] before = two.Select(e => e.health).ToArray();
+				Play.Find<CtrPlayerAttack>().Fire();
+				player.Wait(0.2f);
+				Assert.True(two[0].health < before[0]);
+				Assert.Equal(index == through, two[1].health < before[1]);
+			}
+		}
+
+		[Fact]
+		public void TheMagazineEmptiesAndRefillsAfterTheReloadTimeWithNoShotMeanwhile()
+		{
+			var player = ToBattle();
+			CtrPlayerAttack attack = Play.Find<CtrPlayerAttack>();
+			PlayerData data = CtrPlayer.Instance.data;
+			TMPro.TextMeshProUGUI text = Play.Find<ViewPlayer>().textMagazine;
+			int full = data.originCountMagazine;
+			for (int i = 0; i < full - 1; i++)
+			{
+				attack.Fire();
+				player.Wait(data.originAttackDelay + 0.05f);
+			}
+			Assert.Equal("1/" + full, text.text);
+			attack.Fire();
+			player.Wait(0.2f);
+			Assert.True(CtrPlayer.Instance.bReload);
+			attack.Fire();
+			player.Wait(data.originReloadTime - 0.3f);
+			Assert.Equal("0/" + full, text.text);
+			player.Wait(0.2f);
+			Assert.Equal(full + "/" + full, text.text);
+			Assert.False(CtrPlayer.Instance.bReload);
+
+			attack.Fire();
+			player.Wait(data.originAttackDelay + 0.05f);
+			attack.ReloadMagazine();
+			Assert.True(CtrPlayer.Instance.bReload);
+			attack.Fire();
+			player.Wait(data.originReloadTime - 0.1f);
+			Assert.Equal(full - 1 + "/" + full, text.text);
+			player.Wait(0.2f);
+			Assert.Equal(full + "/" + full, text.text);
+		}
+
+		[Fact]
+		public void ABombUsesOneOfTheBombsAndDamagesTheEnemiesWhereItBursts()
+		{
+			var player = ToBattle();
+			World world = Singleton<World>.Instance;
+			world.countBomb = 1;
+			Rebattle(player, AddSurvivor(world.listPlayer[0].penetrationRate, 1));
+			GameObject bombButton = Play.Find<CtrGame>().objNormalUI[2];
+			Assert.True(bombButton.activeSelf);
+			CtrEnermy[] two = Enemies(player, 2);
+			two[0].transform.position = new Vector3(5f, -0.65f, 0f);
+			two[1].transform.position = new Vector3(2f, 0f, 0f);
+			float before = two[1].health;
+			Play.Find<CtrPlayerAttack>().ClickBomb();
+			player.Wait(0.7f);
+			Assert.True(two[0].bDie);
+			Assert.Equal(before, two[1].health);
+			Assert.Equal(0, world.countBomb);
+			Assert.False(bombButton.activeSelf);
+			Play.Find<CtrPlayerAttack>().ClickBomb();
+			Assert.Null(Play.Find<BombObject>());
+		}
+
+		[Fact]
+		public void TheKnifeKillsTheEnemiesThatReachTheSurvivorForItsUsesThenTheyHurt()
+		{
+			var player = ToBattle();
+			Rebattle(player, AddSurvivor(Singleton<World>.Instance.listPlayer[0].penetrationRate, 2));
+			CtrPlayer survivor = CtrPlayer.Instance;
+			Assert.True(survivor.bBattleItem_Knife);
+			for (int i = 0; i < 300 && !survivor.bDie; i++) player.Wait(0.2f);
+			Assert.True(survivor.bDie);
+			Assert.False(survivor.bBattleItem_Knife);
+			Assert.Equal(2 + Singleton<World>.Instance.levelKnife, MgrEnermy.Instance.countEnermyKill);
+		}
+	}
+}
