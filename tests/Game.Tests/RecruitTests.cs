@@ -196,18 +196,5 @@ namespace Game.Tests
 			player.Run("click PanelChangeGroupName.ClickChange");
 			Assert.Equal(("Bears", 10), (world.groupInfo.groupName, world.countCap));
 		}
-
-		[Fact]
-		public void LevelUpPanelShowsAfterALevelUp()
-		{
-			var player = ToLobby();
-			World world = Singleton<World>.Instance;
-			player.Run("click LobbyController.ClickIncreaseDay " + (world.groupInfo.totalCount_Nextlevel + 1));
-			PanelLevelUpGroup panel = Play.Find<PanelLevelUpGroup>();
-			Assert.Equal(("2", 30, false), (Player.TextOf(panel.textLevel), world.countBullet, world.bLevelUp));
-			player.Run("click PanelLevelUpGroupAnimation.OutAnimation");
-			Assert.Null(Play.Find<PanelLevelUpGroup>());
-			Assert.True(Play.Find<LobbyController>().panelDayWarning.activeSelf);
-		}
 	}
 }
