@@ -11,10 +11,7 @@ namespace Game.Tests
 		// A new player with the first gun (pistol, the arcade's weapon of a new save), then the arcade lobby.
 		static Player ToArcadeLobby()
 		{
-			var player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			player.Run("click FirstGunControl.ClickPlayerOK");
+			var player = Play.NewGame();
 			player.Run("click LobbyController.ClickArcadeMode");
 			Assert.Equal("Lobby Arcade", Play.Scene);
 			return player;

@@ -6,20 +6,8 @@ namespace Game.Tests
 {
 	public class BattleRuleTests
 	{
-		// The survivor of the gun select (gun 0: a pistol) sent to the search of map 101, as BattleTests does.
-		static Host.Player ToBattle()
-		{
-			var player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			World world = Singleton<World>.Instance;
-			world.SetPlayerInfo(0);
-			world.mapID = 101;
-			world.battleType = BattleMode_Type.SearchMode;
-			world.LoadScene("Play Search");
-			player.Wait(1f);
-			return player;
-		}
+		// The survivor of the gun select (gun 0: a pistol) sent to the search of map 101.
+		static Host.Player ToBattle() { return BattleTests.ToBattle(0); }
 
 		// The battle again with the chosen survivor.
 		static void Rebattle(Host.Player player, int index)

@@ -7,11 +7,11 @@ namespace Game.Tests
 	public class BattleTests
 	{
 		// A survivor chosen at the gun select, sent to the search of map 101 through the game's own loader.
-		static Host.Player ToBattle()
+		internal static Host.Player ToBattle(int gun = 2)
 		{
 			var player = Play.Fresh();
 			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 2");
+			player.Run("click FirstGunControl.SelectGun " + gun);
 			World world = Singleton<World>.Instance;
 			world.SetPlayerInfo(0);
 			world.mapID = 101;

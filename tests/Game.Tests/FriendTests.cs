@@ -9,10 +9,7 @@ namespace Game.Tests
 		[Fact]
 		public void FriendsShowLoginAndRewardsAndLoginCancels()
 		{
-			Player player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			player.Run("click FirstGunControl.ClickPlayerOK");
+			Player player = Play.NewGame();
 			MgrData data = Singleton<MgrData>.Instance;
 			Assert.Equal(6, data.listMissionInfo_Friend.Count);
 			Assert.All(data.listMissionInfo_Friend, m => Assert.Equal(0, m.stateMission));

@@ -7,17 +7,6 @@ namespace Game.Tests
 {
 	public class LobbyTests
 	{
-		// A new player's way in: the first gun's survivor, then the lobby.
-		static Player ToLobby()
-		{
-			var player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			player.Run("click FirstGunControl.ClickPlayerOK");
-			Assert.Equal("Lobby Main", Play.Scene);
-			return player;
-		}
-
 		// Days pass as a search's end passes them: each survivor eats and drinks, the farm and well add.
 		static void PassDays(int days)
 		{
@@ -27,7 +16,7 @@ namespace Game.Tests
 		[Fact]
 		public void LobbyShowsWorldCountersAndANewDayRaisesDayAndGroup()
 		{
-			var player = ToLobby();
+			var player = Play.NewGame();
 			World world = Singleton<World>.Instance;
 			Assert.Contains("textCountWater: " + world.countWater, player.Run("show LobbyMain_ResourceInfo"));
 			Assert.Contains("textWaterLeft: " + world.countWater / world.GetWasteWater() + "일치", player.Run("show LobbyMain_SurvivalInfo"));
@@ -49,7 +38,7 @@ namespace Game.Tests
 		[Fact]
 		public void WaterRunningShortWarnsThenEndsTheGame()
 		{
-			var player = ToLobby();
+			var player = Play.NewGame();
 			World world = Singleton<World>.Instance;
 			// The survivor's rolled needs, pinned so that water runs short first.
 			world.listPlayer[0].wasteFood = 1;
@@ -75,7 +64,7 @@ namespace Game.Tests
 		[Fact]
 		public void BuffsShowTheirTimeAndAnEndedOneHides()
 		{
-			var player = ToLobby();
+			var player = Play.NewGame();
 			Singleton<MgrTime>.Instance.StartExpBuff(3, 20);
 			Singleton<MgrTime>.Instance.StartBulletBuff();
 			player.Run("click LobbyController.ClickIncreaseDay 0");
@@ -90,7 +79,7 @@ namespace Game.Tests
 		[Fact]
 		public void QuitAndStartAgainShowsTheSameLobby()
 		{
-			var player = ToLobby();
+			var player = Play.NewGame();
 			World world = Singleton<World>.Instance;
 			player.Run("click LobbyController.ClickIncreaseDay 2");
 			PassDays(1);
@@ -118,7 +107,7 @@ namespace Game.Tests
 		[Fact]
 		public void ResetDataStartsOverFromAnEmptySave()
 		{
-			var player = ToLobby();
+			var player = Play.NewGame();
 			player.Run("click LobbyController.ClickResetData");
 			Assert.True(player.Quitted);
 

@@ -25,6 +25,17 @@ namespace Game.Tests
 			return player;
 		}
 
+		// A new game as a new player starts it: the first gun's survivor, then the lobby.
+		public static Player NewGame()
+		{
+			Player player = Fresh();
+			player.Run("click CtrStartScene.ClickStart");
+			player.Run("click FirstGunControl.SelectGun 0");
+			player.Run("click FirstGunControl.ClickPlayerOK");
+			Assert.Equal("Lobby Main", Scene);
+			return player;
+		}
+
 		public static string Scene { get { return SceneManager.GetActiveScene().name; } }
 
 		public static T Find<T>() where T : Object { return Object.FindObjectOfType<T>(); }

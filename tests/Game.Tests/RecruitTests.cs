@@ -9,11 +9,7 @@ namespace Game.Tests
 		// The first start: the first gun's survivor (id 36), into Lobby Main; then these survivors join as the game adds them.
 		static Player ToLobby(params int[] ids)
 		{
-			var player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			player.Run("click FirstGunControl.ClickPlayerOK");
-			Assert.Equal("Lobby Main", Play.Scene);
+			var player = Play.NewGame();
 			foreach (int id in ids) Singleton<World>.Instance.AddNewPlayer(id, Google2u.character.Instance.Rows[id]._tier);
 			return player;
 		}

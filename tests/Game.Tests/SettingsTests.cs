@@ -7,21 +7,10 @@ namespace Game.Tests
 {
 	public class SettingsTests
 	{
-		// A new game: the title, the first gun, then the lobby.
-		static Player NewGame()
-		{
-			Player player = Play.Fresh();
-			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
-			player.Run("click FirstGunControl.ClickPlayerOK");
-			Assert.Equal("Lobby Main", Play.Scene);
-			return player;
-		}
-
 		[Fact]
 		public void SettingsMuteAndLanguageReloadsLobby()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			AudioSource bgm = Singleton<SoundManager>.Instance.GetComponents<AudioSource>()[0];
 			player.Run("click HiddenMenu.ClickSetting");
 			Assert.True(bgm.isPlaying);
@@ -52,7 +41,7 @@ namespace Game.Tests
 		[Fact]
 		public void SettingsOpenCreditNewsAndSynopsis()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			player.Run("click HiddenMenu.ClickSetting");
 			player.Run("click PanelSetting.ClickCredit");
 			Assert.NotNull(Play.Find<PanelSettingCredit>());
@@ -70,7 +59,7 @@ namespace Game.Tests
 		[Fact]
 		public void SnsLikeGivesItsRewardOnce()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			player.Run("click HiddenMenu.ClickSetting");
 			player.Run("click PanelSetting.ClickFacebookLike");
 			player.Run("click PanelSetting.ClickFacebookLike");
@@ -82,7 +71,7 @@ namespace Game.Tests
 		[Fact]
 		public void NewsWithoutServerNewsShowsEmptyAndItsLikeRewards()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			player.Run("click HiddenMenu.ClickNews");
 			PopupNews news = Play.Find<PopupNews>();
 			Assert.NotNull(news);
@@ -100,7 +89,7 @@ namespace Game.Tests
 		[Fact]
 		public void TutorialStartsOnNewGameAndHandClickMovesOn()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			Lobby_ResourceDataLink link = Lobby_ResourceDataLink.Instance;
 			Assert.Equal(1, Singleton<MgrTutorial>.Instance.indexTutorial);
 			Assert.Equal(TutotialHand.TutotialHand_Type.Action_GoToMap, link.tutotialHand.type);
@@ -119,7 +108,7 @@ namespace Game.Tests
 		[Fact]
 		public void FinishedTutorialIsSavedAsDone()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			// The last step, the survivor upgrade steps (index 28) done before it.
 			Singleton<MgrTutorial>.Instance.stateUpgrade = 1;
 			Singleton<MgrTutorial>.Instance.Step_36();
@@ -138,7 +127,7 @@ namespace Game.Tests
 		[Fact]
 		public void HelpPopupOpensAsTheBackKeysPopupAndCloses()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			player.Run("click LobbyController.OpenAgit");
 			player.Run("click PanelBaseCamp_WaterInven.ClickInfo");
 			PanelHelp help = Play.Find<PanelHelp>();
@@ -150,7 +139,7 @@ namespace Game.Tests
 		[Fact]
 		public void LostFirstWeekBattleOffersReplayByTheHand()
 		{
-			var player = NewGame();
+			var player = Play.NewGame();
 			// The hand leads into the first battle; the survivor, never firing, loses it.
 			for (int i = 0; i < 4; i++) player.Run("click TutotialHand.ClickHand");
 			TutotialHand hand = Play_ResourceDataLink.Instance.tutotialHand;
