@@ -114,7 +114,6 @@ namespace Host
 		{
 			GameObject go = new GameObject(name);
 			go.transform.SetParent(parent.transform, false);
-			if (!Engine.LiveObjects().Contains(parent)) Engine.MakeAsset(go);
 			return go;
 		}
 

@@ -43,8 +43,6 @@ namespace Host
 				synopsis._Synopsis[0].gameObject.SetActive(true);
 				synopsis._Synopsis[synopsis._Synopsis.Length - 1].isLast = true;
 				synopsis.skipObj.SetActive(false);
-				// Its pages were filled after it became a prefab: keep them out of the scene too.
-				Engine.MakeAsset(setting.objSynopsis);
 				// The news banners show only once their image has loaded.
 				foreach (RawImage banner in f.Get<PopupNews>().rawImagebanners) banner.gameObject.SetActive(false);
 				// Each of the tutorial hand's anchors sits over its own button.

@@ -156,8 +156,6 @@ namespace Host
 				f.Add(go.AddComponent<ChangeEnermyData>());
 				f.FillAll();
 			}
-			// The parts made after the prefab became an asset are assets too.
-			Engine.MakeAsset(go);
 		}
 
 		static GameObject BattleHitZone(GameObject enemy, CtrEnermy ctr, string name, int layer, DmgZoneType type, float y, float size)
