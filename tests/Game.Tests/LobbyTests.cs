@@ -110,6 +110,7 @@ namespace Game.Tests
 			var player = Play.NewGame();
 			player.Run("click LobbyController.ClickResetData");
 			Assert.True(player.Quitted);
+			Assert.Equal("", UnityEngine.PlayerPrefs.GetString("jsonString_Mission"));
 
 			player = Play.Restart();
 			player.Run("click CtrStartScene.ClickStart");

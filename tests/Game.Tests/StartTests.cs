@@ -39,6 +39,7 @@ namespace Game.Tests
 			Singleton<World>.Instance.SaveData();
 			player.Run("click CtrStartScene.ClickDeleteAll");
 			Assert.True(player.Quitted);
+			Assert.Equal("", PlayerPrefs.GetString("jsonString_Mission"));
 
 			player = Play.Restart();
 			player.Run("click CtrStartScene.ClickStart");

@@ -352,6 +352,9 @@ public class World : Singleton<World> {
 	{
 		SaveData ();
 		
+		if (this.bInitSaveData)
+			return;
+		
 		Singleton<MgrData>.Instance.SaveData_Map ();
 		Singleton<MgrData>.Instance.SaveData_InAppPurchase ();
 		Singleton<MgrData>.Instance.SaveData_Friend ();
