@@ -27,13 +27,14 @@ namespace Game.Tests
 			Assert.Equal(5, world.countCap);
 		}
 
-		// The map detail's item change: a kind the group has none of can't be chosen, one it has takes the survivor's slot when the panel closes.
+		// The map detail's item change: a kind the group has none of can't be chosen, one it has takes the survivor's slot when the panel closes
+		// (as the id the map detail and the battle read: 7 is the compensator) and the map detail's slot shows it.
 		[Fact]
 		public void ItemChangePutsTheChosenItemInTheSlot()
 		{
 			var player = StoreTests.ToLobby();
 			World world = Singleton<World>.Instance;
-			world.countBomb = 2;
+			world.countCompensator = 2;
 			world.countKnife = 0;
 			player.Run("click LobbyController.OpenMap");
 			Play.Find<CtrMapPanel>().stages[1].ClickActionStage();
@@ -43,12 +44,13 @@ namespace Game.Tests
 			PanelItemChange_Item[] items = Object.FindObjectsOfType<PanelItemChange_Item>();
 			items.Single(i => i.type == BattleItem_Type.Knife).ClickItem();
 			player.Wait(0.2f);
-			items.Single(i => i.type == BattleItem_Type.Bomb).ClickItem();
+			items.Single(i => i.type == BattleItem_Type.Compensator).ClickItem();
 			player.Wait(0.2f);
 			Assert.Equal("1", Player.TextOf(Play.Find<PanelItemChange>().textCount));
 			player.Run("click PanelItemChange.ClosePanel");
-			Assert.Equal((int)BattleItem_Type.Bomb, world.currentPlayerInfo.playerItemSlot01);
+			Assert.Equal(7, world.currentPlayerInfo.playerItemSlot01);
 			Assert.Equal(-1, world.currentPlayerInfo.playerItemSlot02);
+			Assert.Equal("X 2", Player.TextOf(Play.Find<PanelMapDetail>().itemSlots[0].textCount));
 		}
 	}
 }

@@ -4,8 +4,8 @@ public enum BattleItem_Type
     Bomb,
     Knife,
     Can,
-    Compensator,
     Grip,
+    Scope,
     Magazine,
-    Scope
+    Compensator
 }
