@@ -1,4 +1,6 @@
+using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using Host;
 using UnityEngine;
 using Xunit;
@@ -89,19 +91,29 @@ namespace Game.Tests
 			Assert.False(fail);
 		}
 
-		// The hidden menu's strong box, ready once the group reaches level 5: the wrong number gives nothing, the number MgrTime sent gives its bullets.
+		// The hidden menu's strong box, set up by the game's start once the group is level 5: the wrong number gives nothing,
+		// the number that the password button sends as the device's notification gives its bullets.
 		[Fact]
 		public void StrongBoxOpensWithItsNumberAndGivesItsBullets()
 		{
-			var player = StoreTests.ToLobby();
+			var player = Play.Fresh();
+			player.Run("click CtrStartScene.ClickStart");
+			Singleton<World>.Instance.AddNewPlayer(36, 1);
+			Singleton<World>.Instance.groupInfo.level = 5;
+			Singleton<World>.Instance.SaveData();
+			player = Play.Restart();
+			player.Run("click CtrStartScene.ClickStart");
 			World world = Singleton<World>.Instance;
-			world.groupInfo.level = 5;
-			MgrTime time = Singleton<MgrTime>.Instance;
-			time.InitSafeBox();
 			player.Run("click HiddenMenu.ClickSafeBox");
 			CtrStrongBox box = Play.Find<CtrStrongBox>();
 			Assert.False(box.isEmpty);
-			string code = time.safeBox_Passward.ToString("0000");
+			TextWriter screen = System.Console.Out;
+			StringWriter shown = new StringWriter();
+			System.Console.SetOut(shown);
+			try { player.Run("click CtrStrongBox.CallPasswordMessage"); }
+			finally { System.Console.SetOut(screen); }
+			string code = Regex.Match(shown.ToString(), "notification: .*금고 비밀번호 ([0-9]{4})").Groups[1].Value;
+			Assert.Equal(4, code.Length);
 			int bullets = world.countBullet;
 			// Turning a wheel: its content dragged up, each drag step brings the next number to the centre.
 			box.numScrollPanels[0].myslotScroll.localPosition = new Vector3(0f, 1000f, 0f);

@@ -77,6 +77,7 @@ public class MgrTime : Singleton<MgrTime>
         SetData_Building04();
         SetData_Building05();
         SetData_Building06();
+        InitSafeBox();
 
         if (MgrNewItems.Instance != null)
         {
@@ -1033,6 +1034,23 @@ public class MgrTime : Singleton<MgrTime>
         Debug.Log("safeBox_itemIndex " + safeBox_itemIndex);
         Debug.Log("safeBox_Passward " + safeBox_Passward);
         Debug.Log("startTime_LocalPush " + startTime_LocalPush);
+        SendLocalPush_SafeBox();
+    }
+
+    void Update()
+    {
+        if (bShowLocalPushNow)
+        {
+            SendLocalPush_SafeBox();
+        }
+    }
+
+    // The strong box's password as the device's alarm message: now when the player asks for it (bShowLocalPushNow), else when the box opens (startTime_LocalPush).
+    void SendLocalPush_SafeBox()
+    {
+        TimeSpan delay = bShowLocalPushNow ? TimeSpan.Zero : startTime_LocalPush.Subtract(System.DateTime.UtcNow);
+        bShowLocalPushNow = false;
+        LocalNotification.SendNotification(1, delay, I2.Loc.ScriptLocalization.Get("금고"), I2.Loc.ScriptLocalization.Get("금고 비밀번호") + " " + safeBox_Passward.ToString("0000"), new Color32(0xff, 0x44, 0x44, 255));
     }
 
     public bool CheckSafeBox()
