@@ -61,26 +61,28 @@ namespace Game.Tests
 		}
 
 		// The lobby's building popups build over time: wood starts the work, the bullets that the time left is worth end it at once.
+		// From level 4 the build takes 8.7 minutes of the device's clock (10 bullets, the least, all along), so it can't end by itself between the clicks.
 		[Fact]
 		public void TimedBuildingEndsForBullets()
 		{
 			var player = Lobby();
 			World world = Singleton<World>.Instance;
-			world.countWood = 100;
+			world.levelWaterInven = 4;
+			world.countWood = 300;
 			world.countBullet = 10;
 			player.Run("click LobbyMain_SurvivalInfo.ClickWaterTank");
 			player.Run("click Popup_Upgarade_WaterTank.ClickUpgrade");
-			Assert.Equal(90, world.countWood);
+			Assert.Equal(86, world.countWood);
 			Assert.True(Singleton<MgrTime>.Instance.bBuilding01);
-			Assert.Equal(0, world.levelWaterInven);
+			Assert.Equal(4, world.levelWaterInven);
 			player.Run("click LobbyMain_SurvivalInfo.ClickWaterTank");
 			Assert.Contains("textPrice_Complete: 10", player.Run("show Popup_Upgarade_WaterTank"));
 			player.Run("click Popup_Upgarade_WaterTank.ClickUpgrade");
 			Assert.False(Singleton<MgrTime>.Instance.bBuilding01);
-			Assert.Equal(1, world.levelWaterInven);
+			Assert.Equal(5, world.levelWaterInven);
 			Assert.Equal(0, world.countBullet);
-			Assert.Equal(200, world.totalCountWater);
-			Assert.Contains("textLevel_Water: Lv.2", player.Run("show LobbyMain_SurvivalInfo"));
+			Assert.Equal(600, world.totalCountWater);
+			Assert.Contains("textLevel_Water: Lv.6", player.Run("show LobbyMain_SurvivalInfo"));
 		}
 
 		[Fact]

@@ -116,10 +116,11 @@ namespace Game.Tests
 			int tiers = ready.tfContents.GetComponentsInChildren<PanelDispatch_Ready_PlayerItem>().Where(r => r.bCheckPlayer).Sum(r => r.playerInfo.playerTier);
 			float balance = new[] { 1.0f, 1.1f, 1.2f, 1.3f, 1.4f, 1.5f, 1.6f }[info.levelDifficulty - 1] + Google2u.dispatch_map_table.Instance.Rows[info.indexMap]._difficult_add;
 			int expected = (int)(minutes * (balance * (1 - (float)(tiers * 0.005f))));
+			DateTime before = DateTime.Now;
 			Tap(player, ready.ClickDispatch);
+			DateTime after = DateTime.Now;
 			Assert.Equal((minutes, expected), (info.originTimeDispatch, info.timeDispatch));
-			double left = (DateTime.FromBinary(Convert.ToInt64(info.strStartTime)) - DateTime.Now).TotalMinutes;
-			Assert.InRange(left, expected - 0.1, expected);
+			Assert.InRange(DateTime.FromBinary(Convert.ToInt64(info.strStartTime)), before.AddMinutes(expected), after.AddMinutes(expected));
 		}
 
 		// Finishing early costs 2 bullets a 100 s up to 3 h, less after, never under 10; with too few bullets nothing opens.
@@ -128,9 +129,11 @@ namespace Game.Tests
 		{
 			Assert.Equal(new[] { 10, 72, 266, 406 }, new double[] { 100, 3600, 5 * 3600, 12 * 3600 }.Select(s => Singleton<MgrTime>.Instance.GetPrice(s)));
 			Player player = ToDispatch();
+			DateTime sent = DateTime.Now;
 			PanelDispatch_Item item = Send(player);
 			PanelDispatch_Item_Search search = item.objMode[2].GetComponent<PanelDispatch_Item_Search>();
-			Assert.InRange(int.Parse(Player.TextOf(search.textPriceFinish)), Singleton<MgrTime>.Instance.GetPrice(item.info.timeDispatch * 60 - 40), Singleton<MgrTime>.Instance.GetPrice(item.info.timeDispatch * 60));
+			int price = int.Parse(Player.TextOf(search.textPriceFinish));
+			Assert.InRange(price, Singleton<MgrTime>.Instance.GetPrice(item.info.timeDispatch * 60 - (DateTime.Now - sent).TotalSeconds), Singleton<MgrTime>.Instance.GetPrice(item.info.timeDispatch * 60));
 			Singleton<World>.Instance.countBullet = 0;
 			Tap(player, search.ClickFinishByBullet);
 			Assert.False(search.popupFinish.gameObject.activeSelf);

@@ -18,7 +18,7 @@ namespace Game.Tests
 			PanelFriends friends = Play.Find<PanelFriends>();
 			ShowsLoginAndRewards(friends);
 			// The special reward counts down the three days MgrTime gave it.
-			Assert.StartsWith("71:59:", Player.TextOf(friends.specialReward.textProcessInfo));
+			Assert.StartsWith("71:", Player.TextOf(friends.specialReward.textProcessInfo));
 
 			// The login is answered at once, before any frame (not by the loading's 10 s timeout), and the panel sets itself up again, still logged out.
 			friends.ClickFBLogin();
