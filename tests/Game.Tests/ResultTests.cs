@@ -110,7 +110,7 @@ namespace Game.Tests
 			TextWriter screen = System.Console.Out;
 			StringWriter shown = new StringWriter();
 			System.Console.SetOut(shown);
-			try { player.Run("click CtrStrongBox.CallPasswordMessage"); }
+			try { player.Run("click CtrStrongBox.CallPasswordMessage"); player.Wait(0.1f); }
 			finally { System.Console.SetOut(screen); }
 			string code = Regex.Match(shown.ToString(), "notification: .*금고 비밀번호 ([0-9]{4})").Groups[1].Value;
 			Assert.Equal(4, code.Length);
