@@ -21,6 +21,7 @@ namespace Host
 				{ "LobbyController.objSpinSpecail", new[] { typeof(PanelSpin) } },
 				{ "LobbyController.objNews", new[] { typeof(PopupNews) } },
 				{ "LobbyController.objCross", new[] { typeof(PopupCross) } },
+				{ "MgrPopupObject.objQuit", new[] { typeof(PanelQuit) } },
 				{ "PanelLevelUpGroup", new[] { typeof(PanelLevelUpGroupAnimation) } },
 				{ "PanelLevelUpGroup.textNextDay", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
 				{ "PanelDefeat.textParts", new[] { typeof(LocalizationParamsManager) } },

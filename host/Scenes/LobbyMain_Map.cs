@@ -20,7 +20,8 @@ namespace Host
 			s.Sizes["CtrMapPanel.spriteWeapons"] = 4;
 			s.Sizes["CtrMapPanel.spriteWeaponsForMapIcon"] = 4;
 			s.Sizes["MapRewardInfo.rewardItems"] = 6;
-			s.Sizes["MapRewardInfo_Item.spriteItems"] = 10;
+			// The reward tables' img indexes, 0..15 (map01_reward, map02_reward), as MapRewardInfo shows them.
+			s.Sizes["MapRewardInfo_Item.spriteItems"] = 16;
 			s.Sizes["PanelMapDetail.itemSlots"] = 3;
 			s.Sizes["PanelMapDetail_ItemSlot.spriteItems"] = 10;
 			s.Sizes["PanelMapDetail_ItemSlot.nameItems"] = 10;

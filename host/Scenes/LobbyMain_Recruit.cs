@@ -66,6 +66,8 @@ namespace Host
 				search.textNeedBulletCount.transform.SetParent(search.objBulletCount.transform, false);
 				search.panelDetailInfo.objPopup.SetActive(false);
 				search.panelDetailInfo.objPanelCompare.SetActive(false);
+				// The compare panel stands beside the info panel that ClickCompare hides.
+				search.panelDetailInfo.objPanelCompare.transform.SetParent(search.panelDetailInfo.transform.parent, false);
 				for (int i = 0; i < search.panelDetailInfo.text_Skills.Length; i++)
 					search.panelDetailInfo.text_SkillTargets[i].transform.SetParent(Row(search.panelDetailInfo.text_Skills[i].gameObject, search.panelDetailInfo.gameObject, "skill" + i).transform, false);
 

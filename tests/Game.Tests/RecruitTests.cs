@@ -31,6 +31,10 @@ namespace Game.Tests
 			world.countCap = 1000;
 			player.Run("click PanelSearchSlot.ClickPlayerItem");
 			PanelSearch_PlayerInfo info = Play.Find<PanelSearch_PlayerInfo>();
+			// Compare hides the info and shows the compare panel; the slot opens the info again.
+			player.Run("click PanelSearch_PlayerInfo.ClickCompare");
+			Assert.True(info.objPanelCompare.activeInHierarchy);
+			player.Run("click PanelSearchSlot.ClickPlayerItem");
 			PlayerInfo found = world.listSearchPlayer[0];
 			int cost = int.Parse(Player.TextOf(info.text_Cost));
 			player.Run("click PanelSearch_PlayerInfo.ClickBuyPlayer");

@@ -106,7 +106,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void FinishedTutorialIsSavedAsDone()
+		public void FinishedTutorialIsSavedAsDoneAndFreesTheBackKey()
 		{
 			var player = Play.NewGame();
 			// The last step, the survivor upgrade steps (index 28) done before it.
@@ -117,11 +117,16 @@ namespace Game.Tests
 			player.Run("click TutotialHand.ClickHand");
 			Assert.Equal(36, Singleton<MgrTutorial>.Instance.indexTutorial);
 			player.Run("quit");
-			Play.Restart().Run("click CtrStartScene.ClickStart");
+			player = Play.Restart();
+			player.Run("click CtrStartScene.ClickStart");
 			Assert.Equal("Lobby Main", Play.Scene);
 			Assert.Equal(36, Singleton<MgrTutorial>.Instance.indexTutorial);
 			Assert.True(Singleton<MgrTutorial>.Instance.bEnableButton_Dispatch);
 			Assert.False(Lobby_ResourceDataLink.Instance.tutotialHand.gameObject.activeSelf);
+			// With no hand shown, the back key asks to quit from the lobby.
+			player.Run("key Escape");
+			player.Run("click PanelQuit.ClickQuit");
+			Assert.True(player.Quitted);
 		}
 
 		[Fact]
