@@ -56,6 +56,8 @@ namespace Host
 				Setup = f =>
 				{
 					CtrGame game = f.Get<CtrGame>();
+					// The scene holds no map of its own: a stage takes the one chosen (MgrEnermy.InitStageModeCo).
+					f.Get<MgrEnermy>().mapID = -1;
 					Carry(f, game, "objPause", -1, typeof(PanelPause)).SetActive(false);
 					Carry(f, game, "popupVictory", -1, typeof(PopupVictory)).SetActive(false);
 					Carry(f, game, "popupVictoryStage", -1, typeof(PopupVictoryStage)).SetActive(false);

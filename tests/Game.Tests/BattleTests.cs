@@ -113,7 +113,7 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ADeadSurvivorInTheFirstWeekIsOfferedAReplay()
+		public void ADeadSurvivorOrATimeOutInTheFirstWeekIsOfferedAReplay()
 		{
 			var player = ToBattle();
 			CtrPlayer survivor = CtrPlayer.Instance;
@@ -124,6 +124,13 @@ namespace Game.Tests
 			player.Wait(1f);
 			Assert.Equal("Play Search", Play.Scene);
 			Assert.False(CtrPlayer.Instance.bDie);
+			// The time runs out: the hand points at the replay.
+			player.Wait(1f);
+			CtrGame.Instance.timer.timeLeft = 0.5f;
+			player.Wait(2f);
+			TutotialHand hand = Play_ResourceDataLink.Instance.tutotialHand;
+			Assert.Equal(TutotialHand.TutotialHand_Type.Action_Replay_Search, hand.type);
+			Assert.Same(Play_ResourceDataLink.Instance.objCanvas.transform, hand.transform.parent);
 		}
 	
 		[Fact]

@@ -48,9 +48,9 @@ namespace Game.Tests
 		[Fact]
 		public void AStageChosenOnAMapStartsTheStageBattle()
 		{
-			var player = ToMap(0, 0);
+			var player = ToMap(10, 0);
 			CtrMapPanel map = Play.Find<CtrMapPanel>();
-			map.stages[1].ClickActionStage();
+			map.stages[2].ClickActionStage();
 			player.Wait(1f);
 			player.Run("click CtrMapPanel.ClickStageReady");
 			CtrStagePanel stages = Play.Find<CtrStagePanel>();
@@ -60,11 +60,11 @@ namespace Game.Tests
 			player.Wait(1f);
 			Assert.Equal(BattleMode_Type.StageMode, Singleton<World>.Instance.battleType);
 			Assert.Equal(0, MgrData.Instance.stageMode_StageNumber);
-			Assert.Equal(1, MgrData.Instance.stageMode_MapNumber);
+			Assert.Equal(2, MgrData.Instance.stageMode_MapNumber);
 			Play.Find<PanelMapDetail>().ClickSearch();
 			player.Wait(2f);
 			Assert.Equal("Play Search", Play.Scene);
-			Assert.Equal(101, MgrEnermy.Instance.mapID);
+			Assert.Equal(102, MgrEnermy.Instance.mapID);
 		}
 	}
 }

@@ -77,6 +77,9 @@ namespace Game.Tests
 			player.Wait(1f);
 			PanelSearchFail fail = Play.Find<PanelSearchFail>();
 			Assert.True(fail.objTimeOutMode.activeSelf);
+			// The first time-out offers a gift for an ad, named.
+			Assert.True(fail.objRewardInfoGift.activeSelf);
+			Assert.NotEqual("", fail.textGiftItemName.text);
 			Assert.Equal(0f, Time.timeScale);
 			world.countBullet = 9;
 			player.Run("click PanelSearchFail.ClickTime02");
