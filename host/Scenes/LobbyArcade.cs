@@ -52,6 +52,8 @@ namespace Host
 					// Each ranking list shows the player's own line on its own item.
 					f.Get<ArcadeScroeRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeScroeRankingList>());
 					f.Get<ArcadeWorldScoreRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeWorldScoreRankingList>());
+					// Each survivor of the change list shows on its own card and figure, not the lobby's.
+					CampOwn(f, new Component[] { f.Get<PanelPlayerChange_Arcade>() }, typeof(CtrPlayerCard), typeof(CtrPlayerUI));
 				},
 			};
 		}

@@ -86,6 +86,7 @@ namespace Game.Tests
 			PanelPlayerChange_Arcade change = Play.Find<PanelPlayerChange_Arcade>();
 			Arcade_PlayerChangeItem[] items = change.contentPlayer.GetComponentsInChildren<Arcade_PlayerChangeItem>();
 			Assert.Equal(new[] { 0, 2 }, items.Select(i => i.indexPlayer));
+			Assert.Equal(items.Select(i => Google2u.character.Instance.Rows[world.listPlayer[i.indexPlayer].playerID]._name), items.Select(i => Player.TextOf(i.playerCard.textPlayerName)));
 			Assert.True(items[0].objSelected.activeSelf);
 			items[1].ClickPlayerItem();
 			Assert.Equal(2, world.indexPlayer);
