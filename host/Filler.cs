@@ -18,14 +18,17 @@ namespace Host
 
 		public Filler(SceneSpec spec) { this.spec = spec; }
 
-		// Adds a component and what the spec says stands beside it.
+		// Adds a component and what the spec says stands beside it, and its Animator's controller.
 		public Component AddWith(GameObject go, Type type, string key)
 		{
 			Component c = go.AddComponent(type);
 			foreach (string k in new[] { type.Name, key })
+			{
 				if (k != null && spec.With.TryGetValue(k, out Type[] others))
 					foreach (Type other in others)
 						if (go.GetComponent(other) == null) Add(go.AddComponent(other));
+				if (k != null && spec.Clips.TryGetValue(k, out Dictionary<string, (float time, string function)[]> clips)) go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { states = clips };
+			}
 			return c;
 		}
 

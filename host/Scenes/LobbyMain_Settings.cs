@@ -22,6 +22,7 @@ namespace Host
 			s.Sizes["PopupNews.loadingP"] = 3;
 			s.Sizes["SynopsisController._Synopsis"] = 3;
 			s.With["Synopsis"] = new[] { typeof(Animator) };
+			s.Clips["Synopsis"] = SynopsisPage;
 			s.Prefabs["PanelSetting.objSynopsis"] = typeof(SynopsisController);
 			s.Prefabs["Lobby_ResourceDataLink.prefab_KeyPointGuide"] = typeof(Popup_Tutorial);
 			s.Prefabs["Lobby_ResourceDataLink.prefab_Review"] = typeof(Popup_Tutorial);

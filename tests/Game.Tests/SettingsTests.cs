@@ -51,9 +51,14 @@ namespace Game.Tests
 			Assert.True(LobbyController.instance.canvasLobby.activeSelf);
 			player.Run("click PanelSetting.ClickNotice");
 			Assert.NotNull(Play.Find<PopupNews>());
-			player.Run("click PanelSetting.ClickSynopsis");
+			Play.Find<PanelSetting>().ClickSynopsis();
+			player.Wait(1f);
 			Assert.True(Play.Find<SynopsisController>().isLobby);
 			Assert.False(Play.Find<Camera>().enabled);
+			player.Wait(20f);
+			Assert.Null(Play.Find<SynopsisController>());
+			Assert.True(Play.Find<Camera>().enabled);
+			Assert.Equal("Lobby Main", Play.Scene);
 		}
 
 		[Fact]

@@ -14,6 +14,23 @@ namespace Game.Tests
 			Assert.Equal("GunSelect", Play.Scene);
 		}
 
+		// From the title's own buttons: the synopsis' pages end by their clips' events, each SkipAnim hurries its page, then GunSelect.
+		[Fact]
+		public void FirstRunFromTheTitlePlaysTheSynopsisThenGunSelect()
+		{
+			var player = Play.Fresh();
+			player.Run("click CtrTitle.ClickGuestLogin");
+			Play.Find<CtrTitle>().ClickStart();
+			player.Wait(4f);
+			Assert.Equal("Synopsis", Play.Scene);
+			for (int page = 0; page < 3; page++)
+			{
+				Play.Find<SynopsisController>().SkipAnim();
+				player.Wait(1f);
+			}
+			Assert.Equal("GunSelect", Play.Scene);
+		}
+
 		[Fact]
 		public void FirstSurvivorEntersTheLobbyAndLaterStartsGoThere()
 		{

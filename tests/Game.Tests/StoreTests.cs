@@ -144,7 +144,7 @@ namespace Game.Tests
 			Assert.Equal("", coupon.inputField.text);
 		}
 	
-		// The spin's end comes from its animation's event (PanelSpinAnim.EndPanelSpin), which the stand-in Animator does not raise.
+		// The spin ends by its clip's events: the prize goes to the gift box, the free spin is used and the special roulette opens.
 		[Fact]
 		public void FreeSpinOnceToGiftBoxThenSpecialSpinIsPaid()
 		{
@@ -153,9 +153,11 @@ namespace Game.Tests
 			player.Run("click HiddenMenu.ClickRoulette");
 			Assert.False(Play.Find<PanelSpin>().bSpecialMode);
 			player.Run("click PanelSpin.ClickSpin");
-			player.Run("click PanelSpinAnim.EndPanelSpin");
+			player.Wait(8f);
 			Assert.Single(network.listGiftItem);
 			Assert.True(PlayerPrefs2.GetBool("SpinFree"));
+			Assert.True(Play.Find<PanelSpin>().bSpecialMode);
+			player.Run("click PanelSpin.ClickClose");
 			player.Run("click HiddenMenu.ClickRoulette");
 			Assert.True(Play.Find<PanelSpin>().bSpecialMode);
 			player.Run("click PanelSpin.ClickSpin");
