@@ -1,5 +1,6 @@
-// The start: plays the Unity player's part. Loads the saved PlayerPrefs, builds "StartScene", runs frames and reads commands from standard input.
+// The start: plays the Unity player's part. Loads the saved PlayerPrefs and the servers' records, builds "StartScene", runs frames and reads commands from standard input.
 using System;
+using System.IO;
 
 namespace Host
 {
@@ -8,7 +9,9 @@ namespace Host
 		public static int Main(string[] args)
 		{
 			string prefs = Environment.GetEnvironmentVariable("GAME_PREFS") ?? "save.prefs.json";
-			Player player = new Player(prefs);
+			string folder = Path.GetDirectoryName(Path.GetFullPath(prefs));
+			string server = Environment.GetEnvironmentVariable("GAME_SERVER") ?? Path.Combine(folder, "save.server.json");
+			Player player = new Player(prefs, server, Path.Combine(folder, "service.json"));
 			player.Start();
 			string line;
 			while (!player.Quitted && (line = Console.ReadLine()) != null)

@@ -52,6 +52,9 @@ namespace Host
 					// Each ranking list shows the player's own line on its own item.
 					f.Get<ArcadeScroeRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeScroeRankingList>());
 					f.Get<ArcadeWorldScoreRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeWorldScoreRankingList>());
+					// The season's texts the code fills through parameters: its count, the days and hours left.
+					f.Get<PanelArcadeLobby_Left_Rank>().textSeasonRank.GetComponent<Localize>().SetTerm("{[count]}");
+					f.Get<PanelArcadeLobby_Left_Rank>().textLeftTime.GetComponent<Localize>().SetTerm("{[day]} {[hour]}");
 				},
 			};
 		}

@@ -1,4 +1,4 @@
-// Stand-in for the PlayNANOO game-server plug-in behind MgrNetwork.playNanoo: an in-memory server that calls no address. The postbox keeps what is sent until it is taken or expires; no coupon code is valid; rankings and storage keep what is sent; no news, banners or service settings (the game's defaults stand); forum and help pages are not shown.
+// Stand-in for the PlayNANOO game-server plug-in behind MgrNetwork.playNanoo: a server that calls no address. Its records (the postbox, which keeps what is sent until it is taken or expires, and the storage) are kept in memory, and between runs in the file the host names; no coupon code is valid; the service settings are those of the settings file the host names (none without one); no news or banners; forum and help pages are not shown.
 using System;
 using System.Collections.Generic;
 using UnityEngine;
@@ -15,7 +15,7 @@ namespace PlayNANOO
 
 	public class Plugin
 	{
-		class PostItem
+		public class PostItem
 		{
 			public string uid;
 			public string itemCode;
@@ -24,13 +24,22 @@ namespace PlayNANOO
 			public DateTime expire;
 		}
 
+		// What the server keeps: the host loads and saves it (a file beside the save), tests keep it in memory.
+		public class Records
+		{
+			public int lastUid;
+			public List<PostItem> postbox = new List<PostItem>();
+			public Dictionary<string, List<PostItem>> friendPostboxes = new Dictionary<string, List<PostItem>>();
+			public Dictionary<string, string> storage = new Dictionary<string, string>();
+		}
+
+		public static Records records = new Records();
+
+		// The service settings file (a JSON object), named by the host; null or no such file: no settings.
+		public static string ServiceFile;
+
 		string uuid = string.Empty;
 		string nickname = string.Empty;
-		int lastUid;
-		readonly List<PostItem> postbox = new List<PostItem>();
-		readonly Dictionary<string, List<PostItem>> friendPostboxes = new Dictionary<string, List<PostItem>>();
-		readonly List<KeyValuePair<string, long>> ranking = new List<KeyValuePair<string, long>>();
-		readonly Dictionary<string, string> storage = new Dictionary<string, string>();
 
 		static void Answer(PlayNANOODelegate callback, Dictionary<string, object> dictionary)
 		{
@@ -45,7 +54,7 @@ namespace PlayNANOO
 
 		PostItem NewItem(string itemCode, int count, int expireDays, string message)
 		{
-			return new PostItem { uid = (++lastUid).ToString(), itemCode = itemCode, count = count, message = message, expire = DateTime.UtcNow.AddDays(expireDays) };
+			return new PostItem { uid = (++records.lastUid).ToString(), itemCode = itemCode, count = count, message = message, expire = DateTime.UtcNow.AddDays(expireDays) };
 		}
 
 		public void SetInfo(string uuid, string nickname)
@@ -81,7 +90,8 @@ namespace PlayNANOO
 
 		public void ServiceInfo(PlayNANOODelegate callback)
 		{
-			Answer(callback, new Dictionary<string, object>());
+			bool settings = ServiceFile != null && System.IO.File.Exists(ServiceFile);
+			Answer(callback, settings ? (Dictionary<string, object>)MiniJSON.Json.Deserialize(System.IO.File.ReadAllText(ServiceFile)) : new Dictionary<string, object>());
 		}
 
 		public void News(PlayNANOODelegate callback)
@@ -91,9 +101,9 @@ namespace PlayNANOO
 
 		public void PostboxItem(PlayNANOODelegate callback)
 		{
-			postbox.RemoveAll(p => p.expire <= DateTime.UtcNow);
+			records.postbox.RemoveAll(p => p.expire <= DateTime.UtcNow);
 			var items = new List<object>();
-			foreach (PostItem p in postbox)
+			foreach (PostItem p in records.postbox)
 			{
 				items.Add(new Dictionary<string, object> { { "uid", p.uid }, { "item_code", p.itemCode }, { "item_count", (long)p.count }, { "expire_sec", (long)(p.expire - DateTime.UtcNow).TotalSeconds }, { "message", p.message } });
 			}
@@ -102,47 +112,42 @@ namespace PlayNANOO
 
 		public void PostboxItemSend(string itemCode, int count, int expireDays, string message, PlayNANOODelegate callback)
 		{
-			postbox.Add(NewItem(itemCode, count, expireDays, message));
+			records.postbox.Add(NewItem(itemCode, count, expireDays, message));
 			Answer(callback, new Dictionary<string, object>());
 		}
 
 		public void PostboxFriendSend(string friendUUID, string itemCode, int count, int expireDays, string message)
 		{
-			if (!friendPostboxes.ContainsKey(friendUUID)) friendPostboxes[friendUUID] = new List<PostItem>();
-			friendPostboxes[friendUUID].Add(NewItem(itemCode, count, expireDays, message));
+			if (!records.friendPostboxes.ContainsKey(friendUUID)) records.friendPostboxes[friendUUID] = new List<PostItem>();
+			records.friendPostboxes[friendUUID].Add(NewItem(itemCode, count, expireDays, message));
 		}
 
 		public void PostboxItemUse(string uid, PlayNANOODelegate callback)
 		{
-			PostItem p = postbox.Find(x => x.uid == uid && x.expire > DateTime.UtcNow);
+			PostItem p = records.postbox.Find(x => x.uid == uid && x.expire > DateTime.UtcNow);
 			if (p == null)
 			{
 				Refuse(callback, "no such item in the postbox: " + uid);
 				return;
 			}
-			postbox.Remove(p);
+			records.postbox.Remove(p);
 			Answer(callback, new Dictionary<string, object> { { "uid", p.uid }, { "item_code", p.itemCode }, { "item_count", (long)p.count } });
-		}
-
-		public void RankingRecord(long score, string data)
-		{
-			ranking.Add(new KeyValuePair<string, long>(uuid + " " + nickname + " " + data, score));
 		}
 
 		public void StorageSave(string key, string value, PlayNANOODelegate callback)
 		{
-			storage[key] = value;
+			records.storage[key] = value;
 			Answer(callback, new Dictionary<string, object>());
 		}
 
 		public void StorageLoad(string key, PlayNANOODelegate callback)
 		{
-			if (!storage.ContainsKey(key))
+			if (!records.storage.ContainsKey(key))
 			{
 				Refuse(callback, "nothing saved under " + key);
 				return;
 			}
-			Answer(callback, new Dictionary<string, object> { { "value", storage[key] } });
+			Answer(callback, new Dictionary<string, object> { { "value", records.storage[key] } });
 		}
 	}
 }

@@ -37,13 +37,7 @@ namespace Game.Tests
 			}
 		}
 
-		static List<KeyValuePair<string, long>> Rankings()
-		{
-			object plugin = Singleton<MgrNetwork>.Instance.playNanoo;
-			return (List<KeyValuePair<string, long>>)plugin.GetType().GetField("ranking", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(plugin);
-		}
-
-		// A ticket buys a battle; headshots score; when the survivor falls the score is the best, is sent to the rankings, and the arcade lobby is back.
+		// A ticket buys a battle; headshots score; when the survivor falls the score is the best, and the arcade lobby is back with it in the season's ranking.
 		[Fact]
 		public void ArcadeBattleScoresHeadshotsAndSendsTheScoreBackToTheLobby()
 		{
@@ -61,8 +55,11 @@ namespace Game.Tests
 			Assert.Equal("Lobby Arcade", Play.Scene);
 			Assert.Equal(score, world.groupInfo.arcadeBestScore);
 			Assert.Equal(1, world.arcadeInfo.countPlay);
-			Assert.Equal(score, Rankings().Single().Value);
-			Assert.EndsWith(" " + world.currentPlayerInfo.playerID, Rankings().Single().Key);
+			RankItemInfo ranked = PanelArcadeLobby_Left_Rank.Instance.listRankInfo.Single();
+			Assert.Equal(score, ranked.score);
+			Assert.Equal(world.currentPlayerInfo.playerID, ranked.playerID);
+			Assert.Equal(1, world.arcadeInfo.rank);
+			Assert.Equal(score.ToString("N0"), Player.TextOf(PanelArcadeLobby_Left_Rank.Instance.listRankItem[0].textPlayerScore));
 		}
 	
 		// Survivors of the first gun's weapon (the arcade's) and of another one, added to the save.
@@ -113,24 +110,68 @@ namespace Game.Tests
 			Assert.True(Play.Find<PanelArcadeLobby_PlayInfo>().objPopupMoreCoin.activeSelf);
 		}
 
-		// Each reward is taken once: the daily one adds the exp bonus and its button stops; the season one hides its button.
-		[Fact]
-		public void DailyAndSeasonRewardsAreTakenOnce()
+		// Back to Lobby Main and into the arcade lobby again: the arcade server's answers fill it anew.
+		static void ReenterArcadeLobby(Player player)
 		{
-			ToArcadeLobby();
+			player.Run("click CtrArcadeLobbyUI.ClickHome");
+			player.Run("click LobbyController.ClickArcadeMode");
+			player.Wait(1f);
+			Assert.Equal("Lobby Arcade", Play.Scene);
+		}
+
+		// The lobby shows the arcade server's season, plays and weapon; its day reward is refused before 7 plays that day, then given once.
+		[Fact]
+		public void DayRewardIsGivenOnceAfterSevenPlays()
+		{
+			var player = ToArcadeLobby();
 			World world = Singleton<World>.Instance;
+			Assert.Equal("1", Player.TextOf(PanelArcadeLobby_Left_Rank.Instance.textSeasonRank));
+			Assert.Equal("7 0", Player.TextOf(PanelArcadeLobby_Left_Rank.Instance.textLeftTime));
+			Assert.Equal("5", Player.TextOf(Play.Find<PanelArcadeLobby_PlayInfo>().textCountTicket));
+			Assert.Equal("PISTOL", Player.TextOf(Play.Find<PanelArcadeLobby_WeaponInfo>().textWeapon));
 			PanelArcadeLobby_RewardInfo_Day day = Play.Find<PanelArcadeLobby_RewardInfo_Day>();
+			Assert.Equal("0/7", Player.TextOf(day.textCountPlay));
 			day.ClickReward_Daily();
+			player.Wait(1f);
+			Assert.Equal(0, world.groupInfo.addRate_Exp);
+			for (int i = 0; i < 7; i++) Singleton<MgrNetwork>.Instance.SendData_ArcadePlayRecord(i, world.currentPlayerInfo);
+			ReenterArcadeLobby(player);
+			day = Play.Find<PanelArcadeLobby_RewardInfo_Day>();
+			Assert.Equal(1, world.arcadeInfo.stateReceiveDailyReward);
+			Assert.True(day.objEnableButton_DailyReward.activeSelf);
+			day.ClickReward_Daily();
+			player.Wait(1f);
 			Assert.Equal(100, world.groupInfo.addRate_Exp);
-			Assert.Equal(2, world.arcadeInfo.stateReceiveDailyReward);
-			Assert.False(day.objEnableButton_DailyReward.GetComponent<UnityEngine.UI.Button>().interactable);
 			Assert.True(day.objCompleteDailyReward.activeSelf);
-			Assert.False(day.objProcessDailyReward.activeSelf);
+			day.ClickReward_Daily();
+			player.Wait(1f);
+			Assert.Equal(100, world.groupInfo.addRate_Exp);
+		}
+
+		// A new season (7 days on the server's clock) plays the next weapon, and having played in the last one its reward is given once.
+		[Fact]
+		public void SeasonRewardIsGivenOnceAfterPlayingTheSeasonBefore()
+		{
+			var player = ToArcadeLobby();
+			World world = Singleton<World>.Instance;
+			Singleton<MgrNetwork>.Instance.SendData_ArcadePlayRecord(1, world.currentPlayerInfo);
+			Play.Find<PanelArcadeLobby_RewardInfo_Season>().ClickReward_Season();
+			player.Wait(1f);
+			Assert.Equal(0, world.arcadeInfo.stateReceiveSeasonReward);
+			System.DateTime later = System.DateTime.UtcNow.AddDays(7);
+			ArcadeServer.Server.Clock = () => later;
+			ReenterArcadeLobby(player);
+			Assert.Equal(2, world.arcadeInfo.countSeason);
+			Assert.Equal(1, world.arcadeInfo.weaponType);
 			PanelArcadeLobby_RewardInfo_Season season = Play.Find<PanelArcadeLobby_RewardInfo_Season>();
 			Assert.True(season.objEnableButton_SeasonReward.activeSelf);
 			season.ClickReward_Season();
+			player.Wait(1f);
 			Assert.Equal(2, world.arcadeInfo.stateReceiveSeasonReward);
 			Assert.False(season.objEnableButton_SeasonReward.activeSelf);
+			ReenterArcadeLobby(player);
+			Assert.Equal(2, world.arcadeInfo.stateReceiveSeasonReward);
+			Assert.False(Play.Find<PanelArcadeLobby_RewardInfo_Season>().objEnableButton_SeasonReward.activeSelf);
 		}
 }
 }

@@ -110,5 +110,32 @@ namespace Game.Tests
 			Assert.Equal(5, Singleton<MgrMission>.Instance.listMissionInfo[18].level);
 			Assert.True(Singleton<MgrMission>.Instance.listMission[18].bComplete);
 		}
+
+		// The game server keeps a gift left in the gift box and the cloud save past a quit and a new start.
+		[Fact]
+		public void GiftBoxAndCloudSaveLastAfterQuit()
+		{
+			var player = StoreTests.ToLobby();
+			WellMission(player, 3).ClickReward();
+			player.RunUntilIdle(2);
+			World world = Singleton<World>.Instance;
+			int caps = world.countCap;
+			player.Run("click PanelMission.ClickClose");
+			player.Run("click HiddenMenu.ClickSetting");
+			player.Run("click PanelSetting.ClickSave");
+			world.countCap += 100;
+			player.Run("quit");
+
+			player = Play.Restart();
+			player.Run("click CtrStartScene.ClickStart");
+			Assert.Equal(caps + 100, Singleton<World>.Instance.countCap);
+			player.Run("click HiddenMenu.ClickGiftBox");
+			Assert.Equal("S_BULLET", Play.Find<GiftBox_Item>().data.item_code);
+			player.Run("click Popup_GiftBox.ClickClose");
+			player.Run("click HiddenMenu.ClickSetting");
+			player.Run("click PanelSetting.ClickLoad");
+			player.Run("click PanelSetting.ClickOK_PopupLoadData");
+			Assert.Equal(caps, Singleton<World>.Instance.countCap);
+		}
 	}
 }

@@ -10,11 +10,16 @@ namespace Game.Tests
 {
 	public static class Play
 	{
-		public static Player Fresh()
+		// serviceFile: the game server's service settings, if any.
+		public static Player Fresh(string serviceFile = null)
 		{
 			Random.InitState(1);
 			PlayerPrefs.DeleteAll();
-			return Restart();
+			Servers.Clear();
+			ArcadeServer.Server.Clock = () => System.DateTime.UtcNow;
+			Player player = new Player(null, null, serviceFile);
+			player.Start();
+			return player;
 		}
 
 		// A new start on the save as it stands.

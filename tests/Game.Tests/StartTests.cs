@@ -59,5 +59,18 @@ namespace Game.Tests
 			player.Run("click PanelQuit.ClickQuit");
 			Assert.True(player.Quitted);
 		}
+
+		// The game server's service settings: a version newer than the game's opens the update check on the title, and "no" closes it.
+		[Fact]
+		public void ServerAskingForAnUpdateOpensTheUpdateCheck()
+		{
+			string settings = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllText(settings, "{ \"version\": 2 }");
+			var player = Play.Fresh(settings);
+			System.IO.File.Delete(settings);
+			Assert.True(CtrTitle.instance.objUpdateCheck.activeSelf);
+			player.Run("click CtrUpdateCheck.ClickNo");
+			Assert.False(CtrTitle.instance.objUpdateCheck.activeSelf);
+		}
 	}
 }

@@ -1,4 +1,4 @@
-// Stand-in for Unity's UnityEngine.Networking.UnityWebRequest and its download handlers: no network here, so every request ends at once with an error.
+// Stand-in for Unity's UnityEngine.Networking.UnityWebRequest and its download handlers: no network here; a request for the game's arcade server is answered at once by its stand-in (stubs/ArcadeServer), every other ends at once with an error.
 using System;
 
 namespace UnityEngine.Networking
@@ -20,7 +20,9 @@ namespace UnityEngine.Networking
 		public AsyncOperation Send()
 		{
 			isDone = true;
-			error = "Cannot resolve destination host";
+			string answer = ArcadeServer.Server.Answer(url);
+			if (answer == null) error = "Cannot resolve destination host";
+			else downloadHandler.text = answer;
 			return new AsyncOperation();
 		}
 
@@ -29,7 +31,7 @@ namespace UnityEngine.Networking
 
 	public class DownloadHandler
 	{
-		public string text { get { return null; } }
+		public string text { get; internal set; }
 	}
 
 	public sealed class DownloadHandlerTexture : DownloadHandler

@@ -1,7 +1,10 @@
-// The game's manager for its server (the PlayNANOO plug-in): the player's id and nickname, service info, news, the gift box, purchase state, arcade records and rewards, cloud save.
+// The game's manager for its servers (the PlayNANOO plug-in, and the game's own arcade server for arcade records and rewards): the player's id and nickname, service info, news, the gift box, purchase state, arcade records and rewards, cloud save.
 using System;
+using System.Collections;
 using System.Collections.Generic;
 using UnityEngine;
+using UnityEngine.Networking;
+using MiniJSON;
 using Google2u;
 using PlayNANOO;
 
@@ -51,6 +54,12 @@ public class MgrNetwork : Singleton<MgrNetwork>
 		return (int)TimeZoneInfo.Local.GetUtcOffset(DateTime.Now).TotalHours;
 	}
 
+	// The service settings as the game starts, while the title can still show the update check.
+	void Start()
+	{
+		SendServiceInit();
+	}
+
 	public void SetInfo()
 	{
 		playNanoo.SetInfo(UUID, strNickname);
@@ -63,6 +72,26 @@ public class MgrNetwork : Singleton<MgrNetwork>
 			if (state == Configure.PN_API_STATE_SUCCESS)
 			{
 				serviceInfo = new ServiceInfoData();
+				foreach (System.Reflection.FieldInfo field in typeof(ServiceInfoData).GetFields())
+				{
+					if (dictionary.ContainsKey(field.Name))
+						field.SetValue(serviceInfo, Convert.ChangeType(dictionary[field.Name], field.FieldType));
+				}
+
+				MgrTime time = Singleton<MgrTime>.Instance;
+				time.bEnableSafeBox_Server = serviceInfo.bEnableSafeBox;
+				if (serviceInfo.bEnableSafeBox)
+				{
+					time.safeBox_Passward_Server = Convert.ToInt32(serviceInfo.password);
+					time.safeBox_itemCode = serviceInfo.item_code;
+					time.safeBox_itemCount = serviceInfo.item_count;
+				}
+
+				bool newVersion = dictionary.ContainsKey("version") && Convert.ToInt32(dictionary["version"]) > versionCode;
+				if ((serviceInfo.bForceUpdate || newVersion) && CtrTitle.instance != null)
+				{
+					CtrTitle.instance.objUpdateCheck.SetActive(true);
+				}
 			}
 		});
 	}
@@ -219,17 +248,46 @@ public class MgrNetwork : Singleton<MgrNetwork>
 
 	public void SendData_ArcadePlayRecord(int _score, PlayerInfo _playerInfo)
 	{
-		playNanoo.RankingRecord(_score, _playerInfo.playerID.ToString());
+		string apiKey = "YOUR_API_KEY";
+		string url = string.Format("https://game-api.example/headshot/v1/arcade/record?key={0}&uuid={1}&offset={2}&score={3}&character={4}&grade={5}&weapon={6}&nickname={7}", apiKey, UUID, GetOffset(), _score, _playerInfo.playerID, _playerInfo.playerGrade, _playerInfo.playerWeaponType, Uri.EscapeDataString(Singleton<World>.Instance.groupInfo.groupName));
+		StartCoroutine(SendData_Arcade(url, null));
 	}
 
 	public void SendData_Reward_Day()
 	{
-		PanelArcadeLobby_RewardInfo_Day.Instance.RecieveReward_Day();
+		string apiKey = "YOUR_API_KEY";
+		string url = string.Format("https://game-api.example/headshot/v1/arcade/reward_day?key={0}&uuid={1}&offset={2}", apiKey, UUID, GetOffset());
+		StartCoroutine(SendData_Arcade(url, () => PanelArcadeLobby_RewardInfo_Day.Instance.RecieveReward_Day()));
 	}
 
 	public void SendData_Reward_Season()
 	{
-		PanelArcadeLobby_RewardInfo_Season.Instance.RecieveReward_Season();
+		string apiKey = "YOUR_API_KEY";
+		string url = string.Format("https://game-api.example/headshot/v1/arcade/reward_season?key={0}&uuid={1}&offset={2}", apiKey, UUID, GetOffset());
+		StartCoroutine(SendData_Arcade(url, () => PanelArcadeLobby_RewardInfo_Season.Instance.RecieveReward_Season()));
+	}
+
+	IEnumerator SendData_Arcade(string url, Action onSuccess)
+	{
+		Debug.Log(url.Replace("YOUR_API_KEY", "****"));
+		using (UnityWebRequest www = UnityWebRequest.Get(url))
+		{
+			yield return www.Send();
+
+			if (www.isError)
+			{
+				Debug.Log(www.error);
+			}
+			else
+			{
+				Debug.Log(www.downloadHandler.text);
+				string status = (string)((IDictionary)Json.Deserialize(www.downloadHandler.text))["status"];
+				if (status == "success" && onSuccess != null)
+				{
+					onSuccess();
+				}
+			}
+		}
 	}
 
 	public void Nanoo_SaveData()
