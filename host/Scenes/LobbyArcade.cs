@@ -54,6 +54,9 @@ namespace Host
 					f.Get<ArcadeWorldScoreRankingList>().myRankItem = ArcadeOwnRankItem(f, f.Get<ArcadeWorldScoreRankingList>());
 					// Each survivor of the change list shows on its own card and figure, not the lobby's.
 					CampOwn(f, new Component[] { f.Get<PanelPlayerChange_Arcade>() }, typeof(CtrPlayerCard), typeof(CtrPlayerUI));
+					// The season's texts the code fills through parameters: its count, the days and hours left.
+					f.Get<PanelArcadeLobby_Left_Rank>().textSeasonRank.GetComponent<Localize>().SetTerm("{[count]}");
+					f.Get<PanelArcadeLobby_Left_Rank>().textLeftTime.GetComponent<Localize>().SetTerm("{[day]} {[hour]}");
 				},
 			};
 		}
