@@ -24,6 +24,8 @@ namespace Host
 		public HashSet<string> Empty = new HashSet<string>();
 		// Settings of the scene's objects that the code can't show, made before they wake.
 		public Action<Filler> Setup;
+		// A battle: a command lets only a moment pass (Player.BattleMoment).
+		public bool Battle;
 	}
 
 	public static partial class Scenes

@@ -72,6 +72,8 @@ namespace Host
 				f.Add(survivor.panelUpgrade.AddComponent<CampMgr_SurvivorUpgrade>());
 				f.FillAll();
 				for (int i = 0; i < 3; i++) CampChild(f.Get<CampMgr_SurvivorUpgrade>().btnUpgrade.gameObject, "part" + i);
+				// The promotion button calls ClickUpgrade, as the scene wires it.
+				f.Get<CampMgr_SurvivorUpgrade>().btnUpgrade.onClick.AddListener(f.Get<CampMgr_SurvivorUpgrade>().ClickUpgrade);
 				f.Get<CampMgr_SurvivorDetail_Player>().objUpgradeButton.AddComponent<Button>();
 				// A new slot waits locked until a survivor or the slot count takes it.
 				foreach (CampMgr_Survivor_Slot slot in f.Get<CampMgr_Survivor_SlotMgr>().objPrefabItem.GetComponent<CampMgr_Survivor_Slots>().slot)

@@ -15,6 +15,7 @@ namespace Host
 		{
 			return new SceneSpec
 			{
+				Battle = true,
 				Roots = new[] { typeof(MgrPlayerRaid), typeof(CtrMap_Raid), typeof(PoolingSystem), typeof(CtrPlayer) },
 				Sizes = new Dictionary<string, int>
 				{

@@ -32,6 +32,7 @@ namespace Host
 		{
 			return new SceneSpec
 			{
+				Battle = true,
 				Roots = new[] { typeof(CtrGame), typeof(MgrEnermy), typeof(CtrMap), typeof(CtrPlayer), typeof(Play_ResourceDataLink), typeof(PoolingSystem), typeof(InAppPurchaser), typeof(UnityAdsHelper) },
 				Sizes = new Dictionary<string, int>
 				{

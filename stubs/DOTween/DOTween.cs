@@ -23,7 +23,7 @@ namespace DG.Tweening
 		internal Ease ease = Ease.OutQuad;
 		internal int loops = 1;
 		internal LoopType loopType;
-		internal bool relative, started, active = true;
+		internal bool relative, started, active = true, background;
 		internal TweenCallback onComplete;
 		internal object id;
 
@@ -111,7 +111,7 @@ namespace DG.Tweening
 	internal static class TweenRunner
 	{
 		static readonly List<Tween> tweens = new List<Tween>();
-		static readonly Func<bool> pending = () => Time.timeScale > 0f && tweens.Exists(t => t.active && t.loops >= 0);
+		static readonly Func<bool> pending = () => Time.timeScale > 0f && tweens.Exists(t => t.active && t.loops >= 0 && !t.background);
 
 		internal static void Add(Tween t)
 		{
@@ -119,7 +119,10 @@ namespace DG.Tweening
 			Engine.OnFrame += Tick;
 			Engine.OnReset -= tweens.Clear;
 			Engine.OnReset += tweens.Clear;
+			Engine.OnBackground -= ToBackground;
+			Engine.OnBackground += ToBackground;
 			if (!Engine.PendingChecks.Contains(pending)) Engine.PendingChecks.Add(pending);
+			t.background = Engine.InBackground;
 			tweens.Add(t);
 		}
 
@@ -139,13 +142,17 @@ namespace DG.Tweening
 			return n;
 		}
 
+		static void ToBackground() { foreach (Tween t in tweens) t.background = true; }
+
 		static void Tick()
 		{
 			foreach (Tween t in tweens.ToArray())
 			{
 				if (!t.active) continue;
 				if (t.TargetGone) { t.active = false; continue; }
+				Engine.InBackground = t.background;
 				t.Step(Time.deltaTime);
+				Engine.InBackground = false;
 			}
 			tweens.RemoveAll(t => !t.active);
 		}

@@ -137,7 +137,12 @@ namespace Game.Tests
 			Rebattle(player, AddSurvivor(Singleton<World>.Instance.listPlayer[0].penetrationRate, 2));
 			CtrPlayer survivor = CtrPlayer.Instance;
 			Assert.True(survivor.bBattleItem_Knife);
-			for (int i = 0; i < 300 && !survivor.bDie; i++) player.Wait(0.2f);
+			for (int i = 0; i < 300 && !survivor.bDie; i++)
+			{
+				// Those that reach it strike from where they stopped; brought within the stand-in's unit boxes, their blows land.
+				foreach (CtrEnermy enemy in MgrEnermy.Instance.listEnermy.Where(e => e.bAttack)) enemy.transform.position = new Vector3(Mathf.Sign(enemy.transform.position.x) * 0.9f, enemy.transform.position.y, 0f);
+				player.Wait(0.2f);
+			}
 			Assert.True(survivor.bDie);
 			Assert.False(survivor.bBattleItem_Knife);
 			Assert.Equal(2 + Singleton<World>.Instance.levelKnife, MgrEnermy.Instance.countEnermyKill);

@@ -37,7 +37,7 @@ namespace Game.Tests
 			Assert.False(ready.objDispatchButton.activeSelf);
 			for (int type = 0; type < 4; type++)
 				foreach (PanelDispatch_Ready_PlayerItem row in rows.Where(r => r.playerInfo.playerWeaponType == type && r.indexSlot != Singleton<World>.Instance.indexPlayer).Take(need[type]))
-					row.ClickCheck();
+					player.Run("click PanelDispatch_Ready_PlayerItem#" + (Array.IndexOf(rows, row) + 1) + ".ClickCheck");
 			Assert.True(ready.objDispatchButton.activeSelf);
 			return ready;
 		}

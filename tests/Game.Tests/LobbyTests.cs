@@ -23,6 +23,7 @@ namespace Game.Tests
 
 			int next = world.groupInfo.totalCount_Nextlevel;
 			player.Run("click LobbyController.ClickIncreaseDay " + (next + 1));
+			player.Wait(1f);
 			Assert.Contains("textCountDay: " + (next + 2), player.Run("show LobbyMain_GroupInfo"));
 			Assert.Equal(2, world.groupInfo.level);
 			Assert.Equal(group_levelup_table.Instance.Rows[2]._next_level, world.groupInfo.totalCount_Nextlevel);
@@ -47,6 +48,7 @@ namespace Game.Tests
 			PassDays(days);
 			Assert.Equal(food - world.GetWasteFood() * days, world.countFood);
 			player.Run("click LobbyController.ClickIncreaseDay 0");
+			player.Wait(1f);
 			player.Run("click PanelLevelUpGroupAnimation.OutAnimation");
 			// The warning shows, blinks, then closes by itself.
 			PanelLobbyWarring warning = LobbyController.instance.panelDayWarning.GetComponent<PanelLobbyWarring>();
@@ -58,6 +60,7 @@ namespace Game.Tests
 			Assert.Equal(0, world.countWater);
 			Assert.True(world.bDefeat);
 			player.Run("click LobbyController.ClickIncreaseDay 0");
+			player.Wait(1f);
 			Assert.Equal("식수 MAX", Player.TextOf(Play.Find<PanelDefeat>().textRightMax));
 		}
 

@@ -27,7 +27,9 @@ namespace Game.Tests
 			CtrMapPanel map = Play.Find<CtrMapPanel>();
 			Assert.True(map.stages[2].GetComponent<UnityEngine.UI.Button>().interactable);
 			Assert.False(map.stages[5].GetComponent<UnityEngine.UI.Button>().interactable);
-			map.stages[2].ClickActionStage();
+			player.Run("click SelectStage#6.ClickActionStage");
+			Assert.NotEqual(201, Singleton<World>.Instance.mapID);
+			player.Run("click SelectStage#3.ClickActionStage");
 			player.Wait(1f);
 			Assert.Equal(102, Singleton<World>.Instance.mapID);
 			player.Run("click CtrMapPanel.ClickMapReady");

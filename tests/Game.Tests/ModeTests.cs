@@ -18,9 +18,9 @@ namespace Game.Tests
 			player.Run("click CtrStartScene.ClickStart");
 			player.Run("click LobbyController.ClickRaidMode");
 			Assert.Equal("Play Raid", Play.Scene);
+			player.Wait(30);
 			MgrPlayerRaid raid = Play.Find<MgrPlayerRaid>();
 			Assert.Equal(world.listPlayer.Take(4), raid.listPlayer.Take(4).Select(p => p.ctrPlayerAttack.playerInfo));
-			player.Wait(30);
 			CtrEnermy[] enemies = CtrMap_Raid.Instance.GetComponentsInChildren<CtrEnermy>(true);
 			Assert.Equal(4, enemies.Length);
 			Assert.All(enemies, e => Assert.True(e.bDie && e.health == 0f));

@@ -25,14 +25,15 @@ namespace Game.Tests
 			return player;
 		}
 
-		// A new game as a new player starts it: the first gun's survivor, then the lobby.
-		public static Player NewGame()
+		// A new game as a new player starts it: the chosen gun's survivor, then the lobby, settled (it fills its panels half a second after it starts).
+		public static Player NewGame(int gun = 0)
 		{
 			Player player = Fresh();
 			player.Run("click CtrStartScene.ClickStart");
-			player.Run("click FirstGunControl.SelectGun 0");
+			player.Run("click FirstGunControl.SelectGun " + gun);
 			player.Run("click FirstGunControl.ClickPlayerOK");
 			Assert.Equal("Lobby Main", Scene);
+			player.Wait(1f);
 			return player;
 		}
 

@@ -162,9 +162,8 @@ namespace Game.Tests
 			Assert.Equal("1", Player.TextOf(Play.Find<PanelPlayerGroup_Contents>().textInfos[0]));
 			player.Run("click PanelPlayerGroup.ClickCopyID");
 			Assert.Equal(Singleton<MgrNetwork>.Instance.UUID, UniClipboard.GetText());
-			group.btnChange.onClick.Invoke();
-			PanelChangeGroupName change = Play.Find<PanelChangeGroupName>();
-			change.inputField.text = "Wolves";
+			player.Run("click PanelPlayerGroup.btnChange");
+			player.Run("click TMP_InputField.set_text Wolves");
 			player.Run("click PanelChangeGroupName.ClickFree");
 			Assert.Equal(("Wolves", "Wolves", 5), (world.groupInfo.groupName, Player.TextOf(Play.Find<LobbyMain_GroupInfo>().textGroupName), world.countCap));
 		}
@@ -175,15 +174,14 @@ namespace Game.Tests
 			var player = ToLobby();
 			World world = Singleton<World>.Instance;
 			player.Run("click LobbyController.OpenSurvivorGroup");
-			PanelPlayerGroup group = Play.Find<PanelPlayerGroup>();
-			group.btnChange.onClick.Invoke();
+			player.Run("click PanelPlayerGroup.btnChange");
 			PanelChangeGroupName change = Play.Find<PanelChangeGroupName>();
 			string name = world.groupInfo.groupName;
 			player.Run("click PanelChangeGroupName.ClickFree");
 			Assert.Equal(name, world.groupInfo.groupName);
 			change.inputField.text = "Wolves";
 			player.Run("click PanelChangeGroupName.ClickFree");
-			group.btnChange.onClick.Invoke();
+			player.Run("click PanelPlayerGroup.btnChange");
 			Assert.Equal((false, true), (change.objFree.activeSelf, change.objBullet.activeSelf));
 			change.inputField.text = "Bears";
 			player.Run("click PanelChangeGroupName.ClickChange");

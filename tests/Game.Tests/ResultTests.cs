@@ -20,13 +20,15 @@ namespace Game.Tests
 			player.RunUntilIdle(30);
 			Assert.Equal("Result Search", Play.Scene);
 			player.Wait(6);
-			ItemBox[] boxes = Object.FindObjectsOfType<ItemBox>().Take(3).ToArray();
+			ItemBox[] boxes = Player.Instances(typeof(ItemBox)).Cast<ItemBox>().Take(3).ToArray();
 			Assert.All(boxes, b => Assert.NotEqual(0, b.itemID));
 			int before = world.countFood + world.countWater + world.countWood + world.countParts + world.countCap;
-			foreach (ItemBox box in boxes) box.OpenBox();
-			player.RunUntilIdle(5);
+			for (int n = 1; n <= 3; n++) player.Run("click ItemBox#" + n + ".boxAnim");
 			Assert.True(Play.Find<ObjRewardInfoEnd>().gameObject.activeInHierarchy);
 			int gained = boxes.Where(b => new[] { 101, 102, 103, 104, 106 }.Contains(b.itemID)).Sum(b => b.itemCount);
+			Assert.Equal(before + gained, world.countFood + world.countWater + world.countWood + world.countParts + world.countCap);
+			// An opened box's button is off: a tap on it pays nothing more.
+			player.Run("click ItemBox#1.boxAnim");
 			Assert.Equal(before + gained, world.countFood + world.countWater + world.countWood + world.countParts + world.countCap);
 			// Home passes the day: the camp eats and drinks, stores fill to their size, the rest is kept.
 			int food = Mathf.Min(world.countFood - world.GetWasteFood() + world.GetAddFood(), world.totalCountFood);

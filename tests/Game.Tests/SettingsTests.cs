@@ -105,6 +105,22 @@ namespace Game.Tests
 			Assert.Equal(5, Singleton<MgrTutorial>.Instance.indexTutorial);
 		}
 
+		// The hand leads into the first battle; fire tapped a moment apart (the third gun's survivor) kills the ten it asks for within its 99.9 s, and the search is won.
+		[Fact]
+		public void TheFirstBattleIsWonByTappingFire()
+		{
+			var player = Play.NewGame(2);
+			for (int i = 0; i < 4; i++) player.Run("click TutotialHand.ClickHand");
+			for (int i = 0; i < 200 && Play.Scene == "Play Search"; i++)
+			{
+				player.Run("click CtrPlayerAttack.Fire");
+				player.Run("wait 0.3");
+			}
+			Assert.Equal("Result Search", Play.Scene);
+			Assert.True(Singleton<World>.Instance.bSearchVictory);
+			Assert.Equal(10, Singleton<World>.Instance.groupInfo.totalCount_Kill);
+		}
+
 		[Fact]
 		public void FinishedTutorialIsSavedAsDone()
 		{

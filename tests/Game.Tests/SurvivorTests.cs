@@ -144,7 +144,7 @@ namespace Game.Tests
 			player.Run("click CampManageSurvivor.ClickUpgrade");
 			CampMgr_SurvivorUpgrade upgrade = Play.Find<CampMgr_SurvivorUpgrade>();
 			Assert.True(upgrade.btnUpgrade.interactable);
-			player.Run("click CampMgr_SurvivorUpgrade.ClickUpgrade");
+			player.Run("click CampMgr_SurvivorUpgrade.btnUpgrade");
 			Assert.Equal(1, World.listPlayer[0].playerGrade);
 			Assert.Equal(0, World.countBullet);
 			Assert.Equal(0, World.countUpgradeItem01);
@@ -164,6 +164,8 @@ namespace Game.Tests
 			player.Run("click CampManageSurvivor.ClickUpgrade");
 			Assert.False(Play.Find<CampMgr_SurvivorUpgrade>().btnUpgrade.interactable);
 			Assert.Contains("<color=red>4</color>/5", player.Run("show CampMgr_SurvivorUpgrade"));
+			player.Run("click CampMgr_SurvivorUpgrade.btnUpgrade");
+			Assert.Equal((0, 1000, 4), (World.listPlayer[0].playerGrade, World.countBullet, World.countUpgradeItem01));
 		}
 	}
 }

@@ -19,7 +19,7 @@ namespace UnityEngine
 		internal object wait;
 		internal Wait waitKind;
 		internal float resumeAt;
-		internal bool done;
+		internal bool done, background;
 		internal string methodName;
 	}
 

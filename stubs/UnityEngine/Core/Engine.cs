@@ -1,4 +1,4 @@
-// Stand-in for Unity's player loop: the live objects, the lifecycle messages, coroutines, Invoke, deferred Destroy and scene loading.
+// Stand-in for Unity's player loop: the live objects, the lifecycle messages, coroutines, Invoke, deferred Destroy, scene loading, and the work still pending (background work aside).
 // The host (host/) drives it frame by frame; it is not part of Unity's API.
 using System;
 using System.Collections;
@@ -15,14 +15,19 @@ namespace UnityEngine
 		// Raised by Reset, for stand-ins that keep work of their own.
 		public static event Action OnReset;
 		public static readonly List<Func<bool>> PendingChecks = new List<Func<bool>>();
+		// Raised by ToBackground, for stand-ins that keep work of their own.
+		public static event Action OnBackground;
+		// True while background work runs: what it starts is background too.
+		public static bool InBackground { get; set; }
 		public static Action<string> SceneBuilder;
 
 		static readonly List<GameObject> objects = new List<GameObject>();
 		static readonly List<Coroutine> coroutines = new List<Coroutine>();
 		static readonly List<InvokeEntry> invokes = new List<InvokeEntry>();
-		static readonly List<KeyValuePair<Object, float>> destroys = new List<KeyValuePair<Object, float>>();
+		static readonly List<DestroyEntry> destroys = new List<DestroyEntry>();
 		static readonly Dictionary<Type, Dictionary<string, MethodInfo>> methods = new Dictionary<Type, Dictionary<string, MethodInfo>>();
 		static int suspended;
+		static Coroutine stepping;
 		static string pendingScene;
 		static bool sceneJustLoaded;
 
@@ -33,6 +38,14 @@ namespace UnityEngine
 			public MonoBehaviour owner;
 			public string name;
 			public float at, repeat;
+			public bool background;
+		}
+
+		class DestroyEntry
+		{
+			public Object obj;
+			public float at;
+			public bool background;
 		}
 
 		internal static void Register(GameObject go) { objects.Add(go); }
@@ -170,7 +183,9 @@ namespace UnityEngine
 				Debug.LogError("Coroutine couldn't be started because the the game object '" + owner.name + "' is inactive!");
 				return null;
 			}
-			Coroutine c = new Coroutine { owner = owner, root = routine };
+			// A routine that starts itself anew from inside itself loops for ever: it is background from the start.
+			bool loop = stepping != null && stepping.owner == (object)owner && stepping.stack.Peek().GetType() == routine.GetType();
+			Coroutine c = new Coroutine { owner = owner, root = routine, background = InBackground || loop };
 			c.stack.Push(routine);
 			coroutines.Add(c);
 			Step(c);
@@ -186,8 +201,11 @@ namespace UnityEngine
 				if (c.stack.Count == 0) { c.done = true; break; }
 				IEnumerator top = c.stack.Peek();
 				bool moved;
+				Coroutine outer = stepping;
+				stepping = c;
 				try { moved = top.MoveNext(); }
 				catch (Exception e) { Debug.LogException(e); c.done = true; break; }
+				finally { stepping = outer; }
 				if (c.done) break;
 				if (!moved) { c.stack.Pop(); continue; }
 				object y = top.Current;
@@ -221,7 +239,9 @@ namespace UnityEngine
 				if (c.done) continue;
 				if (!c.owner || !c.owner.gameObject.activeInHierarchy) { c.done = true; coroutines.Remove(c); continue; }
 				if ((c.waitKind == Coroutine.Wait.EndOfFrame) != endOfFrame || !Ready(c)) continue;
+				InBackground = c.background;
 				Step(c);
+				InBackground = false;
 			}
 		}
 
@@ -237,7 +257,7 @@ namespace UnityEngine
 		// Invoke
 		internal static void AddInvoke(MonoBehaviour owner, string name, float time, float repeat)
 		{
-			invokes.Add(new InvokeEntry { owner = owner, name = name, at = Time.time + time, repeat = repeat });
+			invokes.Add(new InvokeEntry { owner = owner, name = name, at = Time.time + time, repeat = repeat, background = InBackground });
 		}
 
 		internal static void CancelInvoke(MonoBehaviour owner, string name)
@@ -260,14 +280,19 @@ namespace UnityEngine
 				else i.at += Math.Max(i.repeat, FrameStep);
 				MethodInfo m = FindMethod(i.owner.GetType(), i.name);
 				if (m == null) Debug.LogError("Trying to Invoke method: " + i.owner.GetType().Name + "." + i.name + " couldn't be called.");
-				else if (i.owner.isActiveAndEnabled || i.repeat < 0) Call(i.owner, m, null);
+				else if (i.owner.isActiveAndEnabled || i.repeat < 0)
+				{
+					InBackground = i.background;
+					Call(i.owner, m, null);
+					InBackground = false;
+				}
 			}
 		}
 
 		// Destroy
 		internal static void ScheduleDestroy(Object obj, float t)
 		{
-			destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+			destroys.Add(new DestroyEntry { obj = obj, at = Time.time + t, background = InBackground });
 		}
 
 		internal static void DestroyNow(Object obj)
@@ -304,11 +329,11 @@ namespace UnityEngine
 
 		static void RunDestroys()
 		{
-			foreach (KeyValuePair<Object, float> d in destroys.ToArray())
+			foreach (DestroyEntry d in destroys.ToArray())
 			{
-				if (Time.time < d.Value - 1e-4f) continue;
+				if (Time.time < d.at - 1e-4f) continue;
 				destroys.Remove(d);
-				DestroyNow(d.Key);
+				DestroyNow(d.obj);
 			}
 		}
 
@@ -320,7 +345,7 @@ namespace UnityEngine
 			pendingScene = null;
 			foreach (GameObject root in RootObjects())
 				if (!root.keepOnLoad) DestroyNow(root);
-			destroys.RemoveAll(d => d.Key.destroyed);
+			destroys.RemoveAll(d => d.obj.destroyed);
 			activeScene = name;
 			sceneJustLoaded = true;
 			if (SceneBuilder != null) SceneBuilder(name);
@@ -328,13 +353,23 @@ namespace UnityEngine
 		}
 
 		// The frame
+		// Work not yet done, leaving out the background.
 		public static bool Pending
 		{
 			get
 			{
-				return pendingScene != null || sceneJustLoaded || destroys.Count > 0 || invokes.Count > 0
-					|| coroutines.Any(c => !c.done) || PendingChecks.Any(f => f());
+				return pendingScene != null || sceneJustLoaded || destroys.Any(d => !d.background) || invokes.Any(i => !i.background)
+					|| coroutines.Any(c => !c.done && !c.background) || PendingChecks.Any(f => f());
 			}
+		}
+
+		// All work going on now becomes background: it goes on, but is no longer pending, nor is what it starts.
+		public static void ToBackground()
+		{
+			foreach (Coroutine c in coroutines) c.background = true;
+			foreach (InvokeEntry i in invokes) i.background = true;
+			foreach (DestroyEntry d in destroys) d.background = true;
+			OnBackground?.Invoke();
 		}
 
 		public static void Frame()
@@ -388,6 +423,8 @@ namespace UnityEngine
 			destroys.Clear();
 			pendingScene = null;
 			suspended = 0;
+			stepping = null;
+			InBackground = false;
 			Time.Reset();
 			OnReset?.Invoke();
 		}
