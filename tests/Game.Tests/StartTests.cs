@@ -52,6 +52,7 @@ namespace Game.Tests
 		public void DeleteAllQuitsAndTheNextStartIsNew()
 		{
 			var player = Play.Fresh();
+			player.Wait(1);
 			Singleton<World>.Instance.AddNewPlayer(2, 1);
 			Singleton<World>.Instance.SaveData();
 			player.Run("click CtrStartScene.ClickDeleteAll");
@@ -85,6 +86,7 @@ namespace Game.Tests
 			string settings = System.IO.Path.GetTempFileName();
 			System.IO.File.WriteAllText(settings, "{ \"version\": 2 }");
 			var player = Play.Fresh(settings);
+			player.Wait(1);
 			System.IO.File.Delete(settings);
 			Assert.True(CtrTitle.instance.objUpdateCheck.activeSelf);
 			player.Run("click CtrUpdateCheck.ClickNo");

@@ -14,7 +14,7 @@ namespace UnityEngine
 	public class Animator : Behaviour
 	{
 		static readonly List<Animator> all = new List<Animator>();
-		static readonly Func<bool> pending = () => Time.timeScale > 0f && all.Exists(a => a.Sending);
+		static readonly Func<bool> pending = () => Time.timeScale > 0f && all.Exists(a => a.Sending && !a.background);
 
 		readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
 
@@ -23,6 +23,8 @@ namespace UnityEngine
 		[NonSerialized] float clipTime;
 		[NonSerialized] int next;
 		[NonSerialized] bool live;
+		// Started by background work, or going on when the host last moved all work there: not pending.
+		[NonSerialized] bool background;
 
 		public float speed { get; set; } = 1f;
 
@@ -32,6 +34,7 @@ namespace UnityEngine
 		{
 			Engine.OnFrame += Tick;
 			Engine.OnReset += all.Clear;
+			Engine.OnBackground += () => all.ForEach(a => a.background = true);
 			Engine.PendingChecks.Add(pending);
 		}
 
@@ -70,6 +73,7 @@ namespace UnityEngine
 			Dictionary<string, (float time, string function)[]> states = runtimeAnimatorController?.states;
 			if (states == null || (name != "" && !states.ContainsKey(name)) || !InScene) return;
 			live = true;
+			background = Engine.InBackground;
 			state = name;
 			states.TryGetValue(name, out playing);
 			clipTime = 0f;
@@ -88,8 +92,10 @@ namespace UnityEngine
 				if (a.playing == null) continue;
 				(float time, string function)[] clip = a.playing;
 				a.clipTime += Time.deltaTime * a.speed;
+				Engine.InBackground = a.background;
 				while (a.playing == clip && a.next < clip.Length && clip[a.next].time <= a.clipTime + 1e-4f && a.InScene)
 					a.gameObject.SendMessage(clip[a.next++].function);
+				Engine.InBackground = false;
 			}
 		}
 	}
