@@ -80,7 +80,13 @@ namespace Host
 					foreach (PanelSpinSlot slot in spin.spinSlots) slot._PanelSpin = spin;
 				}
 				PanelSetting setting = f.Get<PanelSetting>();
-				if (setting != null) Carry(f, setting, "panelCoupon", -1, typeof(Panel_InputCoupon)).SetActive(false);
+				if (setting != null)
+				{
+					Panel_InputCoupon coupon = Carry(f, setting, "panelCoupon", -1, typeof(Panel_InputCoupon)).GetComponent<Panel_InputCoupon>();
+					// Wired in the editor: typing in the field turns the done button on or off.
+					coupon.inputField.onValueChanged.AddListener(text => coupon.OnValueChanged());
+					coupon.gameObject.SetActive(false);
+				}
 			};
 		}
 

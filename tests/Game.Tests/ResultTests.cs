@@ -29,8 +29,8 @@ namespace Game.Tests
 			Assert.True(Play.Find<ObjRewardInfoEnd>().gameObject.activeInHierarchy);
 			int gained = boxes.Where(b => new[] { 101, 102, 103, 104, 106 }.Contains(b.itemID)).Sum(b => b.itemCount);
 			Assert.Equal(before + gained, world.countFood + world.countWater + world.countWood + world.countParts + world.countCap);
-			// An opened box's button is off: a tap on it pays nothing more.
-			player.Run("click ItemBox#1.boxAnim");
+			// An opened box's button is off: neither a tap on it nor its handler pays more.
+			player.Run("click ItemBox#1.OpenBox");
 			Assert.Equal(before + gained, world.countFood + world.countWater + world.countWood + world.countParts + world.countCap);
 			// Home passes the day: the camp eats and drinks, stores fill to their size, the rest is kept.
 			int food = Mathf.Min(world.countFood - world.GetWasteFood() + world.GetAddFood(), world.totalCountFood);

@@ -14,6 +14,8 @@ namespace UnityEngine.Events
 
 		public void AddListener(UnityAction call) { listeners.Add(call); }
 		public void Invoke() { foreach (UnityAction call in listeners.ToArray()) call(); }
+		// Not Unity's API: the listeners added, for the host to tell which handlers a button reaches.
+		public UnityAction[] Listeners { get { return listeners.ToArray(); } }
 	}
 
 	[Serializable]
