@@ -1,14 +1,13 @@
-// Stand-in for the Android local notification plug-in (LocalNotification): the device's notifications. Each one's title and text are printed on standard output, where the host's user sees them, when it is due (on the device's clock, while the program runs).
+// Stand-in for the device's local notifications (a service not rebuilt). Each one's title and text are printed on standard output, where the host's user sees them, when it is due (on the device's clock, while the program runs).
 using System;
 using System.Collections.Generic;
 using System.Threading;
-using UnityEngine;
 
 public static class LocalNotification
 {
 	static readonly List<Timer> pending = new List<Timer>();
 
-	public static void SendNotification(int id, TimeSpan delay, string title, string message, Color32 bgColor)
+	public static void SendNotification(TimeSpan delay, string title, string message)
 	{
 		if (delay <= TimeSpan.Zero) Show(title, message);
 		else lock (pending) pending.Add(new Timer(_ => Show(title, message), null, delay, Timeout.InfiniteTimeSpan));

@@ -1050,7 +1050,7 @@ public class MgrTime : Singleton<MgrTime>
     {
         TimeSpan delay = bShowLocalPushNow ? TimeSpan.Zero : startTime_LocalPush.Subtract(System.DateTime.UtcNow);
         bShowLocalPushNow = false;
-        LocalNotification.SendNotification(1, delay, I2.Loc.ScriptLocalization.Get("금고"), I2.Loc.ScriptLocalization.Get("금고 비밀번호") + " " + safeBox_Passward.ToString("0000"), new Color32(0xff, 0x44, 0x44, 255));
+        LocalNotification.SendNotification(delay, I2.Loc.ScriptLocalization.Get("금고"), I2.Loc.ScriptLocalization.Get("금고 비밀번호") + " " + safeBox_Passward.ToString("0000"));
     }
 
     public bool CheckSafeBox()
