@@ -27,11 +27,12 @@ namespace Host
 			s.Active.UnionWith(new[] { "CtrStrongBox.numScrollPanels", "PopupStrongBox.slots" });
 		}
 
-		// A wheel's slots stand in its scroll content, slot i showing the number i, one step (distance) apart; child 4 is the centre.
+		// A wheel's slots stand in its scroll content, which a drag on the wheel's ScrollRect moves; slot i shows the number i, one step (distance) apart; child 4 is the centre.
 		static void StrongBoxParts(CtrStrongBox box)
 		{
 			foreach (PopupStrongBox wheel in box.numScrollPanels)
 			{
+				wheel.GetComponent<ScrollRect>().content = wheel.myslotScroll;
 				wheel.distance = 79f;
 				wheel.topPosY.localPosition = new Vector3(0f, wheel.distance / 2f, 0f);
 				wheel.botPosY.localPosition = new Vector3(0f, -wheel.distance / 2f, 0f);

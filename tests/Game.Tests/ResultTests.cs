@@ -120,20 +120,16 @@ namespace Game.Tests
 			string code = Regex.Match(shown.ToString(), "notification: .*금고 비밀번호 ([0-9]{4})").Groups[1].Value;
 			Assert.Equal(4, code.Length);
 			int bullets = world.countBullet;
-			// Turning a wheel: its content dragged up, each drag step brings the next number to the centre.
-			box.numScrollPanels[0].myslotScroll.localPosition = new Vector3(0f, 1000f, 0f);
-			box.numScrollPanels[0].OnDrag(null);
+			// Turning a wheel: a finger's drag up by a number's height (80) brings the next number to the centre.
+			player.Run("drag PopupStrongBox#1 0 80");
+			Assert.Equal(1, box.numScrollPanels[0].selectNum);
 			if (box.GetLastNumCheck() != code)
 			{
 				player.Run("click CtrStrongBox.CheckingPassword");
 				Assert.Equal(bullets, world.countBullet);
 			}
 			for (int i = 0; i < 4; i++)
-			{
-				PopupStrongBox wheel = box.numScrollPanels[i];
-				wheel.myslotScroll.localPosition = new Vector3(0f, 1000f, 0f);
-				while (wheel.selectNum != code[i] - '0') wheel.OnDrag(null);
-			}
+				player.Run("drag PopupStrongBox#" + (i + 1) + " 0 " + 80 * ((code[i] - '0' - box.numScrollPanels[i].selectNum + 10) % 10));
 			Assert.Equal(code, box.GetLastNumCheck());
 			player.Run("click CtrStrongBox.CheckingPassword");
 			Assert.Equal(bullets + 100, world.countBullet);
