@@ -54,6 +54,8 @@ namespace Host
 				panel.map = panel.gameObject;
 				panel.canvasLobby = lobby.canvasLobby;
 				panel._PanelMapDetail.mapPanel = panel.objMap;
+				// Each survivor of the change list shows on its own card and figure, not the map detail's.
+				CampOwn(f, new Component[] { f.Get<PanelPlayerChange>() }, typeof(CtrPlayerCard), typeof(CtrPlayerUI));
 				for (int i = 0; i < panel.stages.Length; i++)
 				{
 					panel.stages[i].stageNum = i;

@@ -36,6 +36,7 @@ namespace Game.Tests
 			PanelMapDetail detail = Play.Find<PanelMapDetail>();
 			Assert.Equal(BattleMode_Type.SearchMode, Singleton<World>.Instance.battleType);
 			player.Run("click PanelMapDetail.OpenPlayerChange");
+			Assert.Equal(Google2u.character.Instance.Rows[0]._name, Host.Player.TextOf(detail.ctrPlayerCard.textPlayerName));
 			PanelPlayerChange_Item second = Object.FindObjectsOfType<PanelPlayerChange_Item>().Single(i => i.indexPlayer == 1);
 			second.ClickPlayerItem();
 			player.Run("click PanelPlayerChange.ClosePlayerChange");
