@@ -57,6 +57,16 @@ namespace Host
 					// The season's texts the code fills through parameters: its count, the days and hours left.
 					f.Get<PanelArcadeLobby_Left_Rank>().textSeasonRank.GetComponent<Localize>().SetTerm("{[count]}");
 					f.Get<PanelArcadeLobby_Left_Rank>().textLeftTime.GetComponent<Localize>().SetTerm("{[day]} {[hour]}");
+					// The ticket offer and the season reward's list open on a tap; the day reward's info and button sit in its part that is hidden once the reward is taken.
+					f.Get<PanelArcadeLobby_PlayInfo>().objPopupMoreCoin.SetActive(false);
+					f.Get<PanelArcadeLobby_RewardInfo_Season>().panelReward.SetActive(false);
+					PanelArcadeLobby_RewardInfo_Day day = f.Get<PanelArcadeLobby_RewardInfo_Day>();
+					day.objDailyRewardInfo.transform.SetParent(day.objProcessDailyReward.transform, false);
+					day.objEnableButton_DailyReward.transform.SetParent(day.objProcessDailyReward.transform, false);
+					// The reward buttons call their handlers, as the scene wires them.
+					day.objEnableButton_DailyReward.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(day.ClickReward_Daily);
+					PanelArcadeLobby_RewardInfo_Season season = f.Get<PanelArcadeLobby_RewardInfo_Season>();
+					season.objEnableButton_SeasonReward.GetComponent<UnityEngine.UI.Button>().onClick.AddListener(season.ClickReward_Season);
 				},
 			};
 		}

@@ -144,6 +144,7 @@ namespace Game.Tests
 			player.Wait(1f);
 			Assert.Equal(100, world.groupInfo.addRate_Exp);
 			Assert.True(day.objCompleteDailyReward.activeSelf);
+			Assert.False(day.objEnableButton_DailyReward.activeInHierarchy);
 			day.ClickReward_Daily();
 			player.Wait(1f);
 			Assert.Equal(100, world.groupInfo.addRate_Exp);
