@@ -14,6 +14,8 @@ namespace Game.Tests
 			Assert.Equal(6, data.listMissionInfo_Friend.Count);
 			Assert.All(data.listMissionInfo_Friend, m => Assert.Equal(0, m.stateMission));
 
+			// Half an hour of the three days already gone: the hours shown are 71 with minutes to spare either way, however fast the machine.
+			Singleton<MgrTime>.Instance.startDate_friend_reward = Singleton<MgrTime>.Instance.startDate_friend_reward.AddMinutes(-30);
 			player.Run("click LobbyController.OpenFriends");
 			PanelFriends friends = Play.Find<PanelFriends>();
 			ShowsLoginAndRewards(friends);

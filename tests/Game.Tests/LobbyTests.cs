@@ -70,6 +70,8 @@ namespace Game.Tests
 			var player = Play.NewGame();
 			Singleton<MgrTime>.Instance.StartExpBuff(3, 20);
 			Singleton<MgrTime>.Instance.StartBulletBuff();
+			// Half an hour of the week already gone: the text is 6d 23h with minutes to spare either way, however fast the machine.
+			Singleton<MgrTime>.Instance.startTime_bullet_buff = Singleton<MgrTime>.Instance.startTime_bullet_buff.AddMinutes(-30);
 			player.Run("click LobbyController.ClickIncreaseDay 0");
 			Assert.Matches(@"^1\d:\d\d$", Player.TextOf(Play.Find<CtrExpBuff>().textTime));
 			Assert.Equal("6d 23h", Player.TextOf(Play.Find<CtrBulletBuff>().textTime));
