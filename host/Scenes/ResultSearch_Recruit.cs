@@ -8,6 +8,8 @@ namespace Host
 			Least(s, "CtrPlayerCard.spriteBGs", 5);
 			Least(s, "CtrPlayerCard.spriteRanks", 5);
 			Least(s, "CtrPlayerCard.spriteWeapons", 4);
+			// The card shows, as on GunSelect's panel.
+			s.Active.UnionWith(new[] { "PanelFindPlayer.ctrPlayerCard", "CtrPlayerCard.ctrPlayerUI" });
 		}
 	}
 }
