@@ -27,7 +27,7 @@ namespace Host
 				if (k != null && spec.With.TryGetValue(k, out Type[] others))
 					foreach (Type other in others)
 						if (go.GetComponent(other) == null) Add(go.AddComponent(other));
-				if (k != null && spec.Clips.TryGetValue(k, out Dictionary<string, (float time, string function)[]> clips)) go.GetComponent<Animator>().runtimeAnimatorController = new RuntimeAnimatorController { states = clips };
+				if (k != null && spec.Clips.TryGetValue(k, out RuntimeAnimatorController controller)) go.GetComponent<Animator>().runtimeAnimatorController = controller;
 			}
 			return c;
 		}

@@ -21,8 +21,8 @@ namespace Host
 		// Components that stand beside a script or on a field's object ("Type" or "Class.field" -> the other components).
 		public Dictionary<string, Type[]> With = new Dictionary<string, Type[]>();
 		// The clips of the missing animation assets, for the Animator beside a script ("Type") or of a field ("Class.field"):
-		// each state ("" the default one, else the trigger or bool that starts it) -> its events (time in seconds, method), in time order.
-		public Dictionary<string, Dictionary<string, (float time, string function)[]>> Clips = new Dictionary<string, Dictionary<string, (float time, string function)[]>>();
+		// a controller whose states hold their clips' events.
+		public Dictionary<string, RuntimeAnimatorController> Clips = new Dictionary<string, RuntimeAnimatorController>();
 		// Fields the scene leaves empty.
 		public HashSet<string> Empty = new HashSet<string>();
 		// Settings of the scene's objects that the code can't show, made before they wake.

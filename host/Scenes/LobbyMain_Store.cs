@@ -27,7 +27,7 @@ namespace Host
 			s.Sizes["PanelSpin.spinSlots"] = 9;
 			s.With["PanelSpin.spinAnim"] = new[] { typeof(PanelSpinAnim) };
 			// The spin's clip, while "Spin" is on: the slots turn to the prize while the wheel runs fast, the sparks stop as it slows, and it stops on the prize.
-			s.Clips["PanelSpin.spinAnim"] = new Dictionary<string, (float time, string function)[]> { { "Spin", new[] { (1f, "ChangeSlot"), (3.5f, "FxSparkStop"), (4f, "EndPanelSpin") } } };
+			s.Clips["PanelSpin.spinAnim"] = new RuntimeAnimatorController { states = new Dictionary<string, (float time, string function)[]> { { "Spin", new[] { (1f, "ChangeSlot"), (3.5f, "FxSparkStop"), (4f, "EndPanelSpin") } } } };
 			s.Prefabs["PanelFriends.objPrefabFriend"] = typeof(PanelFriends_Item);
 			s.Empty.UnionWith(new[] { "HiddenMenu.rouletteFree", "HiddenMenu.roulette" });
 			s.Active.UnionWith(new[] { "PanelSpin.spinSlots", "PanelStore.resourceInfo", "PanelStore_Bullet.items", "PanelMission.items", "PanelMission.items_day" });

@@ -9,9 +9,9 @@ namespace Host
 	{
 		// A page's clip, played when the page is enabled: the picture comes in fast, the text fades in (and the skip button shows),
 		// the page slows down while it is read, the text fades out, and the page ends once the fades (the last page's music too) are done.
-		static readonly Dictionary<string, (float time, string function)[]> SynopsisPage = new Dictionary<string, (float time, string function)[]>
+		static readonly RuntimeAnimatorController SynopsisPage = new RuntimeAnimatorController
 		{
-			{ "", new[] { (0f, "SpeedUp"), (1f, "TextOn1"), (1f, "SpeedDown"), (3f, "TextOut"), (4f, "Skip") } },
+			states = new Dictionary<string, (float time, string function)[]> { { "", new[] { (0f, "SpeedUp"), (1f, "TextOn1"), (1f, "SpeedDown"), (3f, "TextOut"), (4f, "Skip") } } },
 		};
 
 		static SceneSpec Synopsis()

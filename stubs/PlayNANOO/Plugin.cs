@@ -38,8 +38,6 @@ namespace PlayNANOO
 		// The service settings file (a JSON object), named by the host; null or no such file: no settings.
 		public static string ServiceFile;
 
-		string uuid = string.Empty;
-		string nickname = string.Empty;
 
 		static void Answer(PlayNANOODelegate callback, Dictionary<string, object> dictionary)
 		{
@@ -57,10 +55,9 @@ namespace PlayNANOO
 			return new PostItem { uid = (++records.lastUid).ToString(), itemCode = itemCode, count = count, message = message, expire = DateTime.UtcNow.AddDays(expireDays) };
 		}
 
+		// The player's id and nickname: nothing this stand-in answers depends on them.
 		public void SetInfo(string uuid, string nickname)
 		{
-			this.uuid = uuid;
-			this.nickname = nickname;
 		}
 
 		public void OpenForum()

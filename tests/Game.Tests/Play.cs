@@ -17,15 +17,13 @@ namespace Game.Tests
 			PlayerPrefs.DeleteAll();
 			Servers.Clear();
 			ArcadeServer.Server.Clock = () => System.DateTime.UtcNow;
-			Player player = new Player(null, null, serviceFile);
-			player.Start();
-			return player;
+			return Restart(serviceFile);
 		}
 
 		// A new start on the save as it stands.
-		public static Player Restart()
+		public static Player Restart(string serviceFile = null)
 		{
-			Player player = new Player(null);
+			Player player = new Player(null, null, serviceFile);
 			player.Start();
 			return player;
 		}
