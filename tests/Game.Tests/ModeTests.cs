@@ -7,14 +7,15 @@ namespace Game.Tests
 {
 	public class ModeTests
 	{
-		// The raid from the lobby: four survivors walk to their places and fire until the map's enemies are dead; a fifth is added and fires on command.
+		// The raid from the lobby, on a save with six survivors: four survivors walk to their places and fire until the map's enemies are dead; a fifth is added and fires on command.
 		[Fact]
 		public void RaidSurvivorsKillTheEnemies()
 		{
-			Player player = Play.Fresh();
+			Play.Fresh();
+			for (int id = 0; id < 6; id++) Singleton<World>.Instance.AddNewPlayer(id, 1);
+			Singleton<World>.Instance.SaveData();
+			Player player = Play.Restart();
 			World world = Singleton<World>.Instance;
-			for (int id = 0; id < 6; id++) world.AddNewPlayer(id, 1);
-			world.SaveData();
 			player.Run("click CtrStartScene.ClickStart");
 			player.Run("click LobbyController.ClickRaidMode");
 			Assert.Equal("Play Raid", Play.Scene);

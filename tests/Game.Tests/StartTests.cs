@@ -41,6 +41,8 @@ namespace Game.Tests
 			Assert.Equal("Lobby Main", Play.Scene);
 			Assert.Equal(2, Assert.Single(Singleton<World>.Instance.listPlayer).playerID);
 			player.Run("quit");
+			// A start quit at once has loaded the save before it saves.
+			Play.Restart().Run("quit");
 
 			player = Play.Restart();
 			player.Run("click CtrTitle.ClickStart");
@@ -51,13 +53,15 @@ namespace Game.Tests
 		[Fact]
 		public void DeleteAllQuitsAndTheNextStartIsNew()
 		{
-			var player = Play.Fresh();
-			player.Wait(1);
+			Play.Fresh();
 			Singleton<World>.Instance.AddNewPlayer(2, 1);
 			Singleton<World>.Instance.SaveData();
+			// The first command of a new start: nothing of the save is left.
+			var player = Play.Restart();
 			player.Run("click CtrStartScene.ClickDeleteAll");
 			Assert.True(player.Quitted);
 			Assert.Equal("", PlayerPrefs.GetString("jsonString_Mission"));
+			Assert.Equal(0, PlayerPrefs.GetInt("InitLoad"));
 
 			player = Play.Restart();
 			player.Run("click CtrStartScene.ClickStart");

@@ -376,13 +376,8 @@ namespace UnityEngine
 		{
 			Time.Advance(FrameStep);
 			sceneJustLoaded = false;
+			StartNew();
 			MonoBehaviour[] live = Behaviours();
-			foreach (MonoBehaviour b in live)
-			{
-				if (b.started || !b.awoken || !b.isActiveAndEnabled || b.destroyed) continue;
-				b.started = true;
-				if (Send(b, "Start") is IEnumerator routine) StartCoroutine(b, routine);
-			}
 			Each(live, "FixedUpdate");
 			Each(live, "Update");
 			ResumeCoroutines(false);
@@ -392,6 +387,23 @@ namespace UnityEngine
 			ResumeCoroutines(true);
 			RunDestroys();
 			if (pendingScene != null) LoadSceneNow(pendingScene);
+			StartNew();
+		}
+
+		// Start, before anything else can happen, for each behaviour not yet started, and for those that their Starts create in turn,
+		// as Unity starts what a frame created before its next input.
+		static void StartNew()
+		{
+			for (bool any = true; any;)
+			{
+				any = false;
+				foreach (MonoBehaviour b in Behaviours())
+				{
+					if (b.started || !b.awoken || !b.isActiveAndEnabled || b.destroyed) continue;
+					b.started = any = true;
+					if (Send(b, "Start") is IEnumerator routine) StartCoroutine(b, routine);
+				}
+			}
 		}
 
 		static MonoBehaviour[] Behaviours()
