@@ -24,7 +24,7 @@ namespace Host
 				{ "MgrPopupObject.objQuit", new[] { typeof(PanelQuit) } },
 				{ "PanelLevelUpGroup", new[] { typeof(PanelLevelUpGroupAnimation) } },
 				{ "PanelLevelUpGroup.textNextDay", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
-				{ "PanelDefeat.textParts", new[] { typeof(LocalizationParamsManager) } },
+				{ "PanelDefeat.textParts", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
 				{ "LobbyMain_GroupInfo.textCountDay", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
 				{ "LobbyMain_SurvivalInfo.textWaterLeft", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
 				{ "LobbyMain_SurvivalInfo.textFoodLeft", new[] { typeof(Localize), typeof(LocalizationParamsManager) } },
@@ -63,6 +63,7 @@ namespace Host
 					f.Get<MgrPopupObject>().canvasLobby = lobby.canvasLobby;
 					f.Get<LobbyMain_GroupInfo>().textCountDay.GetComponent<Localize>().SetTerm("{[leftday]}");
 					f.Get<PanelLobbyWarring>().textDay.GetComponent<Localize>().SetTerm("{[leftday]}");
+					((GameObject)Resources.Load("Panels/Panel_defeat")).GetComponent<PanelDefeat>().textParts.GetComponent<Localize>().SetTerm("{[value]}");
 				},
 			};
 		}

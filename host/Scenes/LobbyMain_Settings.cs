@@ -44,8 +44,9 @@ namespace Host
 				synopsis._Synopsis[0].gameObject.SetActive(true);
 				synopsis._Synopsis[synopsis._Synopsis.Length - 1].isLast = true;
 				synopsis.skipObj.SetActive(false);
-				// The news banners show only once their image has loaded.
+				// The news and cross-promotion banners show only once their image has loaded.
 				foreach (RawImage banner in f.Get<PopupNews>().rawImagebanners) banner.gameObject.SetActive(false);
+				f.Get<PopupCross>().rawImagebanner.gameObject.SetActive(false);
 				// Each of the tutorial hand's anchors sits over its own button.
 				Lobby_ResourceDataLink link = f.Get<Lobby_ResourceDataLink>();
 				int i = 0;

@@ -146,7 +146,7 @@ namespace Game.Tests
 			Assert.Equal(1, world.countEnermyKill);
 			Assert.True(world.bDefeat);
 			PanelDefeat defeat = Play.Find<PanelDefeat>();
-			Assert.NotNull(defeat);
+			Assert.Equal((world.countDay * 10).ToString(), Host.Player.TextOf(defeat.textParts));
 			defeat.ClickRestart();
 			Assert.False(world.bDefeat);
 			Assert.Equal(1, world.countDay);

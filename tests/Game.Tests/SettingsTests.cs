@@ -91,6 +91,27 @@ namespace Game.Tests
 			Assert.NotNull(Play.Find<PanelSetting>());
 		}
 
+		// With the cross promotion on at the server, a later day's first lobby opens it once the free and the special spins are closed; its banner waits for its image.
+		[Fact]
+		public void CrossPromotionOpensAfterTheSpinWithItsBannerHidden()
+		{
+			string settings = System.IO.Path.GetTempFileName();
+			System.IO.File.WriteAllText(settings, "{ \"bCrossProm\": true, \"url\": \"https://example.com/banner.png\" }");
+			Play.Fresh(settings);
+			Singleton<World>.Instance.AddNewPlayer(2, 1);
+			Singleton<World>.Instance.groupInfo.totalCount_Day = 6;
+			Singleton<World>.Instance.SaveData();
+			var player = Play.Restart(settings);
+			player.Run("click CtrStartScene.ClickStart");
+			player.Wait(1);
+			System.IO.File.Delete(settings);
+			player.Run("click PanelSpin.ClickClose");
+			player.Run("click PanelSpin.ClickClose");
+			PopupCross cross = Play.Find<PopupCross>();
+			Assert.NotNull(cross);
+			Assert.False(cross.rawImagebanner.gameObject.activeSelf);
+		}
+
 		[Fact]
 		public void TutorialStartsOnNewGameAndHandClickMovesOn()
 		{
