@@ -64,6 +64,8 @@ namespace Host
 					Carry(f, game, "popupVictoryStage", -1, typeof(PopupVictoryStage)).SetActive(false);
 					game.imgFadeInOut.gameObject.SetActive(false);
 					f.Get<CtrPlayer>().gameObject.tag = "Player";
+					// The survivor stands in the middle of the enemies' lane (MgrEnermy spawns them at y -0.7 to -2.5), so his shots cross them on their way.
+					f.Get<CtrPlayer>().transform.position = new Vector3(0f, -1.6f, 0f);
 					f.Get<CtrMap>().objFenceLeft.AddComponent<SpriteRenderer>();
 					f.Get<CtrMap>().objFenceRight.AddComponent<SpriteRenderer>();
 					BattlePlayerParts(f.Get<CtrPlayerAttack>());
@@ -140,6 +142,14 @@ namespace Host
 				Transform area = (Transform)kind.GetField("transformArea").GetValue(go.GetComponent(kind));
 				area.gameObject.AddComponent<BoxCollider2D>().isTrigger = true;
 				area.gameObject.AddComponent<CheckPlayerDmgZone>().ctrEnermyAttack = go.GetComponent<CtrEnermyAttack>();
+				// A swing reaches as far as its attack's range, in front of the skin (which faces left, and turns toward the survivor).
+				if (kind == typeof(AttackData_Melee))
+				{
+					float range = Google2u.enermy_attack.Instance.GetRow(attack)._range;
+					area.SetParent(skin.transform, false);
+					area.localPosition = new Vector3(-range / 2f, 0f, 0f);
+					area.GetComponent<BoxCollider2D>().size = new Vector2(range, 1f);
+				}
 				if (kind != typeof(AttackData_Melee) && kind != typeof(AttackData_Dash) && kind != typeof(AttackData_Mine))
 				{
 					BattlePart(area, "aim", typeof(SkeletonAnimation)).transform.SetSiblingIndex(0);

@@ -34,23 +34,44 @@ namespace Game.Tests
 			return MgrEnermy.Instance.listEnermy.Where(e => !e.bDie).Take(count).ToArray();
 		}
 
+		// A place x, y from where the survivor stands.
+		static Vector3 BesideSurvivor(float x, float y) { return CtrPlayer.Instance.transform.position + new Vector3(x, y, 0f); }
+
 		[Fact]
 		public void AShotDealsTheWeaponsDamageToTheBodyAndTheHeadshotRateMoreToTheHead()
 		{
 			var player = ToBattle();
 			CtrPlayerAttack attack = Play.Find<CtrPlayerAttack>();
 			CtrEnermy enemy = Enemies(player, 1)[0];
-			enemy.transform.position = new Vector3(2f, 0f, 0f);
+			enemy.transform.position = BesideSurvivor(2f, 0f);
 			float before = enemy.health;
 			attack.Fire();
 			player.Wait(0.2f);
 			Assert.Equal(before - attack.fDamage, enemy.health, 3);
 			player.Wait(1f);
-			enemy.transform.position = new Vector3(2f, -0.5f, 0f);
+			enemy.transform.position = BesideSurvivor(2f, -0.5f);
 			before = enemy.health;
 			attack.Fire();
 			player.Wait(0.2f);
 			Assert.Equal(before - attack.fDamage * CtrPlayer.Instance.data.addDmg_headshot, enemy.health, 3);
+		}
+
+		// The enemies come along the survivor's line of fire: shot at as it comes, the first one is hit before it is within 3 units.
+		[Fact]
+		public void TheEnemiesComeAlongTheSurvivorsLineOfFire()
+		{
+			var player = ToBattle();
+			CtrPlayerAttack attack = Play.Find<CtrPlayerAttack>();
+			CtrEnermy enemy = Enemies(player, 1)[0];
+			float before = enemy.health;
+			while (enemy.health == before)
+			{
+				float side = enemy.transform.position.x - CtrPlayer.Instance.transform.position.x;
+				Assert.True(Mathf.Abs(side) > 3f);
+				CtrPlayer.Instance.bRight = side > 0f;
+				attack.Fire();
+				player.Wait(0.2f);
+			}
 		}
 
 		[Fact]
@@ -62,8 +83,8 @@ namespace Game.Tests
 			{
 				Rebattle(player, index);
 				CtrEnermy[] two = Enemies(player, 2);
-				two[0].transform.position = new Vector3(2f, 0f, 0f);
-				two[1].transform.position = new Vector3(3.5f, 0f, 0f);
+				two[0].transform.position = BesideSurvivor(2f, 0f);
+				two[1].transform.position = BesideSurvivor(3.5f, 0f);
 				float[] before = two.Select(e => e.health).ToArray();
 				Play.Find<CtrPlayerAttack>().Fire();
 				player.Wait(0.2f);
@@ -117,8 +138,8 @@ namespace Game.Tests
 			GameObject bombButton = Play.Find<CtrGame>().objNormalUI[2];
 			Assert.True(bombButton.activeSelf);
 			CtrEnermy[] two = Enemies(player, 2);
-			two[0].transform.position = new Vector3(5f, -0.65f, 0f);
-			two[1].transform.position = new Vector3(2f, 0f, 0f);
+			two[0].transform.position = BesideSurvivor(5f, -0.65f);
+			two[1].transform.position = BesideSurvivor(2f, 0f);
 			float before = two[1].health;
 			Play.Find<CtrPlayerAttack>().ClickBomb();
 			player.Wait(0.7f);
@@ -137,12 +158,8 @@ namespace Game.Tests
 			Rebattle(player, AddSurvivor(Singleton<World>.Instance.listPlayer[0].penetrationRate, 2));
 			CtrPlayer survivor = CtrPlayer.Instance;
 			Assert.True(survivor.bBattleItem_Knife);
-			for (int i = 0; i < 300 && !survivor.bDie; i++)
-			{
-				// Those that reach it strike from where they stopped; brought within the stand-in's unit boxes, their blows land.
-				foreach (CtrEnermy enemy in MgrEnermy.Instance.listEnermy.Where(e => e.bAttack)) enemy.transform.position = new Vector3(Mathf.Sign(enemy.transform.position.x) * 0.9f, enemy.transform.position.y, 0f);
-				player.Wait(0.2f);
-			}
+			// Those that reach it strike from where they stop, as far as their attack's range.
+			for (int i = 0; i < 300 && !survivor.bDie; i++) player.Wait(0.2f);
 			Assert.True(survivor.bDie);
 			Assert.False(survivor.bBattleItem_Knife);
 			Assert.Equal(2 + Singleton<World>.Instance.levelKnife, MgrEnermy.Instance.countEnermyKill);
