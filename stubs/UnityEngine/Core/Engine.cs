@@ -376,8 +376,7 @@ namespace UnityEngine
 		{
 			Time.Advance(FrameStep);
 			sceneJustLoaded = false;
-			StartNew();
-			MonoBehaviour[] live = Behaviours();
+			MonoBehaviour[] live = StartNew();
 			Each(live, "FixedUpdate");
 			Each(live, "Update");
 			ResumeCoroutines(false);
@@ -391,18 +390,20 @@ namespace UnityEngine
 		}
 
 		// Start, before anything else can happen, for each behaviour not yet started, and for those that their Starts create in turn,
-		// as Unity starts what a frame created before its next input.
-		static void StartNew()
+		// as Unity starts what a frame created before its next input. Returns the live behaviours once none is left to start.
+		static MonoBehaviour[] StartNew()
 		{
-			for (bool any = true; any;)
+			while (true)
 			{
-				any = false;
-				foreach (MonoBehaviour b in Behaviours())
+				MonoBehaviour[] live = Behaviours();
+				bool any = false;
+				foreach (MonoBehaviour b in live)
 				{
 					if (b.started || !b.awoken || !b.isActiveAndEnabled || b.destroyed) continue;
 					b.started = any = true;
 					if (Send(b, "Start") is IEnumerator routine) StartCoroutine(b, routine);
 				}
+				if (!any) return live;
 			}
 		}
 
