@@ -80,6 +80,8 @@ public class UnityAdsHelper  : MonoBehaviour
                 else
                 {
                     Singleton<GameManager>.Instance.MiddleToast(ScriptLocalization.Get("볼 수 있는 동영상 광고가 없습니다. 잠시 후 다시 이용해 주세요."), false);
+                    Singleton<SoundManager>.Instance.ResumeBGM();
+                    Singleton<SoundManager>.Instance.ResumeSubBGM();
                 }
 
 
@@ -120,6 +122,8 @@ public class UnityAdsHelper  : MonoBehaviour
                 else
                 {
                     Singleton<GameManager>.Instance.MiddleToast(ScriptLocalization.Get("볼 수 있는 동영상 광고가 없습니다. 잠시 후 다시 이용해 주세요."), false);
+                    Singleton<SoundManager>.Instance.ResumeBGM();
+                    Singleton<SoundManager>.Instance.ResumeSubBGM();
                 }
 
                 return;
@@ -160,12 +164,17 @@ public class UnityAdsHelper  : MonoBehaviour
                 else
                 {
                     Singleton<GameManager>.Instance.MiddleToast(ScriptLocalization.Get("볼 수 있는 동영상 광고가 없습니다. 잠시 후 다시 이용해 주세요."), false);
+                    Singleton<SoundManager>.Instance.ResumeBGM();
+                    Singleton<SoundManager>.Instance.ResumeSubBGM();
                 }
 
                 return;
 
             }
         }
+
+        Singleton<SoundManager>.Instance.ResumeBGM();
+        Singleton<SoundManager>.Instance.ResumeSubBGM();
     }
 
     //unity ads
