@@ -116,6 +116,14 @@ public class CtrAndroidPermission : MonoBehaviour
 			{
 				this.popup.SetActive(true);
 			}
+			else
+			{
+				this.popup.SetActive(false);
+				if (CtrTitle.instance != null)
+				{
+					CtrTitle.instance.InitData();
+				}
+			}
 		}
 		else
 		{
