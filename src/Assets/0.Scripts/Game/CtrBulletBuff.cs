@@ -89,7 +89,7 @@ public class CtrBulletBuff : MonoBehaviour
             delayTime = 0.5f;
             strValue01 = Mathf.Floor((float)leftTime / 60).ToString();
             textTime.text = strValue01 + "m";
-            _bSkip = true;
+            _bSkip = false;
         }
         else if (leftTime < 24 * 60 * 60)
         {
@@ -101,7 +101,7 @@ public class CtrBulletBuff : MonoBehaviour
 
             strValue02 = iValue2.ToString();
             textTime.text = strValue01 + "h " + strValue02 + "m";
-            _bSkip = true;
+            _bSkip = false;
         }
         else
         {
@@ -113,7 +113,7 @@ public class CtrBulletBuff : MonoBehaviour
 
             strValue02 = iValue2.ToString();
             textTime.text = strValue01 + "d " + strValue02 + "h";
-            _bSkip = true;
+            _bSkip = false;
         }
 
         if (!_bSkip)
