@@ -170,6 +170,16 @@ namespace Game.Tests
 			player.Run("click TMP_InputField.set_text Wolves");
 			player.Run("click PanelChangeGroupName.ClickFree");
 			Assert.Equal(("Wolves", "Wolves", 5), (world.groupInfo.groupName, Player.TextOf(Play.Find<LobbyMain_GroupInfo>().textGroupName), world.countCap));
+			// A name with a quote and a backslash is still the group's after a new start.
+			world.countCap = 30;
+			player.Run("click PanelPlayerGroup.btnChange");
+			player.Run("click TMP_InputField.set_text Wol\"ves\\");
+			player.Run("click PanelChangeGroupName.ClickChange");
+			player.Run("quit");
+			player = Play.Restart();
+			player.Run("click CtrStartScene.ClickStart");
+			Assert.Equal("Lobby Main", Play.Scene);
+			Assert.Equal("Wol\"ves\\", Singleton<World>.Instance.groupInfo.groupName);
 		}
 
 		[Fact]

@@ -326,7 +326,7 @@ public class World : Singleton<World> {
 		this.countBullet--;
 		
 		this.groupInfo.totalCount_UseBullet++;
-		Singleton<MgrMission>.Instance.UpdateMissionData(6, this.groupInfo.totalCount_HeadShot);
+		Singleton<MgrMission>.Instance.UpdateMissionData(6, this.groupInfo.totalCount_UseBullet);
 	}
 	
 	public void AddHeadshotCount()
@@ -1184,7 +1184,7 @@ public class World : Singleton<World> {
 			}
 		}
 		
-		float defencePower = (this.levelDefenceWall + 1) * ( 5f + sumPlayerLevelWeapon * 0.01f) * (1f + 0.06f * this.levelFence + 1f) * (1f + 0.3f * countPlayer);
+		float defencePower = (this.levelDefenceWall + 1) * ( 5f + sumPlayerLevelWeapon * 0.01f) * (1f + 0.06f * (this.levelFence + 1)) * (1f + 0.3f * countPlayer);
 		float waveEnermyPower = this.countDay * 1.3f;
 
 		float powerRate = (1 - waveEnermyPower / defencePower ) * 100;
@@ -1210,6 +1210,13 @@ public class World : Singleton<World> {
 		}
 	}
 
+	private static string EscapeJsonString(string _value)
+	{
+		if (_value == null)
+			return "";
+		return _value.Replace("\\", "\\\\").Replace("\"", "\\\"");
+	}
+
 	public void SaveData()
 	{
 		if (this.bStart == false)
@@ -1223,7 +1230,7 @@ public class World : Singleton<World> {
 		temp = "{";
 		
 		temp += "\"countDay\": " + this.countDay + ", ";
-		temp += "\"groupInfo.groupName\": \"" + this.groupInfo.groupName + "\", ";
+		temp += "\"groupInfo.groupName\": \"" + EscapeJsonString(this.groupInfo.groupName) + "\", ";
 		temp += "\"groupInfo.level\": " + this.groupInfo.level + ", ";
 		temp += "\"groupInfo.count_Nextlevel\": " + this.groupInfo.count_Nextlevel + ", ";
 		temp += "\"groupInfo.addRate_Exp\": " + this.groupInfo.addRate_Exp + ", ";
