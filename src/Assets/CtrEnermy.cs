@@ -650,6 +650,17 @@ public class CtrEnermy : MonoBehaviour
 				Die_ChangeMode();
 				yield return null;
 			} else {
+				if(MgrEnermy.Instance != null) {
+					MgrEnermy.Instance.KillEnermy(this);
+				}
+
+				if(bDropItem) {
+					if(objItemBox != null) {
+						objItemBox.transform.position = myTransform.position;
+					}
+					objItemBox = null;
+				}
+
 				yield return new WaitForSeconds(1.5f);
 				myGameObject.DestroyAPS();
 			}
