@@ -147,6 +147,7 @@ public class TutotialHand : MonoBehaviour
         else if (type == TutotialHand_Type.Action_Upgrade_FoodInven)
         {
             LobbyController.instance.lobbySurvivalInfo.objPopupFoodInven.GetComponent<Popup_Upgarade_FoodInven>().ClickUpgrade();
+            Lobby_ResourceDataLink.Instance.ClearAction();
             Singleton<MgrTutorial>.Instance.ClearStep();
             LobbyController.instance.lobbySurvivalInfo.objPopupFoodInven.SetActive(false);
         }
