@@ -99,6 +99,8 @@ public class CtrArcadeLobby : MonoBehaviour
             if (www.isError)
             {
                 Debug.Log(www.error);
+                GameManager.Instance._PanelLoading.LoadingOff();
+                StartCoroutine(ConnectNetworkMessageCo());
             }
             else
             {
