@@ -32,19 +32,19 @@ public class BuildingFirstSet : MonoBehaviour
         {
             case BuildingState.food:
                 upgrade = "food_";
-                level = Singleton<World>.Instance.levelFarm;
+                level = Mathf.Min(Singleton<World>.Instance.levelFarm, 29);
                 break;
             case BuildingState.foodstorage:
                 upgrade = "food_storage_";
-                level = Singleton<World>.Instance.levelFoodInven;
+                level = Mathf.Min(Singleton<World>.Instance.levelFoodInven, 49);
                 break;
             case BuildingState.water:
                 upgrade = "water_";
-                level = Singleton<World>.Instance.levelWell;
+                level = Mathf.Min(Singleton<World>.Instance.levelWell, 29);
                 break;
             case BuildingState.waterstorage:
                 upgrade = "water_storage_";
-                level = Singleton<World>.Instance.levelWaterInven;
+                level = Mathf.Min(Singleton<World>.Instance.levelWaterInven, 49);
                 break;
             case BuildingState.home:
                 level = Singleton<World>.Instance.groupInfo.level;
