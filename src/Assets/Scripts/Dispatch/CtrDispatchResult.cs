@@ -49,6 +49,7 @@ public class CtrDispatchResult : MonoBehaviour
 
 		listSeletedItem.Clear();
 
+        bSkipSerum = false;
         if (Singleton<World>.Instance.countSerum > 5)
         {
             bSkipSerum = true;
