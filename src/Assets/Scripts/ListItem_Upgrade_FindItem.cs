@@ -53,21 +53,23 @@ public class ListItem_Upgrade_FindItem : MonoBehaviour
 
 	void SetLevel(int _level)
 	{
+		int delta = _level - GetLevel();
+
 		if(type == FindItem_Type.Food)
 		{
-			Singleton<World>.Instance.UpgradeFindFood(1);
+			Singleton<World>.Instance.UpgradeFindFood(delta);
 		}
 		else if(type == FindItem_Type.Water)
 		{
-			Singleton<World>.Instance.UpgradeFindWater(1);
+			Singleton<World>.Instance.UpgradeFindWater(delta);
 		} 
 		else if(type == FindItem_Type.Wood)
 		{
-			Singleton<World>.Instance.UpgradeFindWood(1);
+			Singleton<World>.Instance.UpgradeFindWood(delta);
 		} 
 		else if(type == FindItem_Type.Parts)
 		{
-			Singleton<World>.Instance.UpgradeFindParts(1);
+			Singleton<World>.Instance.UpgradeFindParts(delta);
 		}
 	}
 
