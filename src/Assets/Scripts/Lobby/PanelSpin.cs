@@ -303,6 +303,7 @@ public class PanelSpin : MonoBehaviour
         {
             return;
         }
+        bGetReward = false;
 
         if (bSpecialMode == false)
         {
