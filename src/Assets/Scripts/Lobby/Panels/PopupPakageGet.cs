@@ -35,7 +35,7 @@ public class PopupPakageGet : MonoBehaviour
             }
             else
             {
-                popupObjects[k].SetActive(false);
+                items[k].gameObject.SetActive(false);
             }
         }
     }
