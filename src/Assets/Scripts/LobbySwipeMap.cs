@@ -66,10 +66,11 @@ public class LobbySwipeMap : MonoBehaviour
 
     public void MoveRight()
     {
-        if (transform.localPosition.x <= -874)
+        if (isAnim || transform.localPosition.x <= -874)
         {
             return;
         }
+        isAnim = true;
 
         rightLight.DOFade(1, 1).SetEase(Ease.OutCubic);
 
@@ -89,10 +90,11 @@ public class LobbySwipeMap : MonoBehaviour
 
     public void MoveLeft()
     {
-        if (transform.localPosition.x >= 460)
+        if (isAnim || transform.localPosition.x >= 460)
         {
             return;
         }
+        isAnim = true;
 
         rightLight.DOFade(0, 1).SetEase(Ease.OutCubic);
 
