@@ -144,7 +144,7 @@ public class PanelPlayerDetail_Info : MonoBehaviour
 
     public void ClickPlayerLevelUp()
     {
-        if (playerInfo.playerLevel > maxPlayerLevel)
+        if (playerInfo.playerLevel >= maxPlayerLevel)
         {
             return;
         }
