@@ -5,6 +5,7 @@ using DG.Tweening;
 public class PanelMapDetailAnimation : MonoBehaviour
 {
     private bool isFirstLoad;
+    private float topBarHiddenY;
 
     public Image background;
     public GameObject topBar;
@@ -13,6 +14,7 @@ public class PanelMapDetailAnimation : MonoBehaviour
     private void Awake()
     {
         background.DOFade(0f, 0f);
+        topBarHiddenY = topBar.transform.localPosition.y + 100f;
         topBar.transform.DOLocalMoveY(100f, 0f).SetRelative();
         content.transform.DOLocalMoveX(1500f, 0f);
     }
@@ -25,7 +27,8 @@ public class PanelMapDetailAnimation : MonoBehaviour
     private void OnDisable()
     {
         background.DOFade(0f, 0f);
-        topBar.transform.DOLocalMoveY(100f, 0f).SetRelative();
+        topBar.transform.DOKill();
+        topBar.transform.DOLocalMoveY(topBarHiddenY, 0f);
         content.transform.DOLocalMoveX(1500f, 0f);
 
     }
