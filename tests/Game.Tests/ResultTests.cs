@@ -42,7 +42,7 @@ namespace Game.Tests
 			Assert.Equal(wood, world.countWood);
 		}
 
-		// A lost search: the survivor comes back infected; the serum choice costs one serum and heals, with none it heals nothing; both go home.
+		// A lost search: the survivor comes back infected; the serum choice costs one serum, heals and goes home; with none it heals nothing and stays for another choice, home among them.
 		[Fact]
 		public void DefeatHealCostsASerum()
 		{
@@ -59,6 +59,8 @@ namespace Game.Tests
 				Assert.True(Play.Find<PanelSearchFail>().objFailMode.activeSelf);
 				Assert.Equal(1, world.currentPlayerInfo.stateSerum);
 				player.Run("click PanelSearchFail.ClickHeal02");
+				Assert.Equal(serums > 0 ? "Lobby Main" : "Result Search", Play.Scene);
+				if (serums == 0) player.Run("click PanelSearchFail.ClickHome");
 				Assert.Equal("Lobby Main", Play.Scene);
 				Assert.Equal(System.Math.Max(serums - 1, 0), world.countSerum);
 				Assert.Equal(serums > 0 ? 0 : 1, world.currentPlayerInfo.stateSerum);

@@ -150,6 +150,7 @@ public class PanelSearchFail : MonoBehaviour
 		{
 			Singleton<SoundManager>.Instance.PlayEffect("common_sfx_tooltip_warning");
 			Singleton<GameManager>.Instance.MiddleToast(I2.Loc.ScriptLocalization.Get("백신이 부족합니다."), isWhite: false);
+			return;
 		}
 		Singleton<World>.Instance.CheckResourceBeforeNextDay();
 		Singleton<World>.Instance.LoadScene("Lobby Main", isFade: true);
