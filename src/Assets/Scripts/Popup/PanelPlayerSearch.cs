@@ -106,6 +106,7 @@ public class PanelPlayerSearch : MonoBehaviour
             searchPlayers[i].bBulletMode = false;
             searchPlayers[i].indexItem = i;
             searchPlayers[i].SetPlayerData(randIndex, 0, tier);
+            Singleton<World>.Instance.AddNewSearchPlayer(randIndex, tier, 0, 0);
         }
 
         //티어추첨
@@ -139,6 +140,7 @@ public class PanelPlayerSearch : MonoBehaviour
         searchPlayers[tIndex].bBulletMode = true;
         searchPlayers[tIndex].indexItem = tIndex;
         searchPlayers[tIndex].SetPlayerData(tRandIndex, 0, tTier);
+        Singleton<World>.Instance.AddNewSearchPlayer(tRandIndex, tTier, 0, 1);
 
         StartCoroutine(RenewItemCo());
     }
