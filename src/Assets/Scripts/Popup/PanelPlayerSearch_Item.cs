@@ -152,6 +152,17 @@ public class PanelPlayerSearch_Item : MonoBehaviour
         imgWeapon.color = tColor;
     }
 
+    private void ShiftIndicesAfterRemoval()
+    {
+        foreach (PanelPlayerSearch_Item item in panelPlayerSearch.searchPlayers)
+        {
+            if (item.indexItem > indexItem)
+            {
+                item.indexItem--;
+            }
+        }
+    }
+
     public void ClickPlayerItem()
     {
         Debug.Log("ClickPlayerItem");
@@ -171,6 +182,7 @@ public class PanelPlayerSearch_Item : MonoBehaviour
 
                     //아이템을 지워준다.
                     Singleton<World>.Instance.listSearchPlayer.RemoveAt(indexItem);
+                    ShiftIndicesAfterRemoval();
                     gameObject.SetActive(false);
                     Singleton<GameManager>.Instance.MiddleToast(I2.Loc.ScriptLocalization.Get("새로운 생존자를 획득했습니다."), false);
 
@@ -209,6 +221,7 @@ public class PanelPlayerSearch_Item : MonoBehaviour
 
                     //아이템을 지워준다.
                     Singleton<World>.Instance.listSearchPlayer.RemoveAt(indexItem);
+                    ShiftIndicesAfterRemoval();
                     gameObject.SetActive(false);
                     Singleton<GameManager>.Instance.MiddleToast(I2.Loc.ScriptLocalization.Get("새로운 생존자를 획득했습니다."), false);
 
