@@ -55,8 +55,11 @@ namespace Game.Tests
 			CtrMapPanel map = Play.Find<CtrMapPanel>();
 			map.stages[2].ClickActionStage();
 			player.Wait(1f);
+			// Twenty stars on the easy stages make the first two star rewards ready at once.
+			foreach (var stage in MgrData.Instance.GetMapInfo(102).listStageInfo_Easy) stage.countStar = 2;
 			player.Run("click CtrMapPanel.ClickStageReady");
 			CtrStagePanel stages = Play.Find<CtrStagePanel>();
+			Assert.Equal((1, 1, 0), (stages.mapInfo.stageEasyReward01, stages.mapInfo.stageEasyReward02, stages.mapInfo.stageEasyReward03));
 			Assert.Equal(StageItem_Mode.Ready, stages.stages[0].mode);
 			Assert.Equal(StageItem_Mode.Disable, stages.stages[1].mode);
 			stages.stages[0].ClickStage();

@@ -92,21 +92,21 @@ public class CtrStagePanel : MonoBehaviour
                 mapInfo.stageEasyReward02 = 0;
                 mapInfo.stageEasyReward03 = 0;
             }
-            else if (countStar < 20)
+            if (countStar >= 10)
             {
                 if (mapInfo.stageEasyReward01 == 0)
                 {
                     mapInfo.stageEasyReward01 = 1;
                 }
             }
-            else if (countStar < 30)
+            if (countStar >= 20)
             {
                 if (mapInfo.stageEasyReward02 == 0)
                 {
                     mapInfo.stageEasyReward02 = 1;
                 }
             }
-            else
+            if (countStar >= 30)
             {
                 if (mapInfo.stageEasyReward03 == 0)
                 {
@@ -140,21 +140,21 @@ public class CtrStagePanel : MonoBehaviour
                 mapInfo.stageNormalReward02 = 0;
                 mapInfo.stageNormalReward03 = 0;
             }
-            else if (countStar < 20)
+            if (countStar >= 10)
             {
                 if (mapInfo.stageNormalReward01 == 0)
                 {
                     mapInfo.stageNormalReward01 = 1;
                 }
             }
-            else if (countStar < 30)
+            if (countStar >= 20)
             {
                 if (mapInfo.stageNormalReward02 == 0)
                 {
                     mapInfo.stageNormalReward02 = 1;
                 }
             }
-            else
+            if (countStar >= 30)
             {
                 if (mapInfo.stageNormalReward03 == 0)
                 {
@@ -185,21 +185,21 @@ public class CtrStagePanel : MonoBehaviour
                 mapInfo.stageHardReward02 = 0;
                 mapInfo.stageHardReward03 = 0;
             }
-            else if (countStar < 20)
+            if (countStar >= 10)
             {
                 if (mapInfo.stageHardReward01 == 0)
                 {
                     mapInfo.stageHardReward01 = 1;
                 }
             }
-            else if (countStar < 30)
+            if (countStar >= 20)
             {
                 if (mapInfo.stageHardReward02 == 0)
                 {
                     mapInfo.stageHardReward02 = 1;
                 }
             }
-            else
+            if (countStar >= 30)
             {
                 if (mapInfo.stageHardReward03 == 0)
                 {
