@@ -83,6 +83,13 @@ namespace Game.Tests
 			Assert.Equal(0, world.countBullet);
 			Assert.Equal(600, world.totalCountWater);
 			Assert.Contains("textLevel_Water: Lv.6", player.Run("show LobbyMain_SurvivalInfo"));
+			// The fence's popup builds up to the fence's own top level, whatever the wall's.
+			world.levelDefenceWall = 49;
+			world.countFence = 10;
+			player.Run("click LobbyMain_SurvivalInfo.ClickWall");
+			player.Run("click Popup_Upgarade_Fence.ClickUpgrade");
+			Assert.Equal(0, world.countFence);
+			Assert.True(Singleton<MgrTime>.Instance.bBuilding06);
 		}
 
 		[Fact]

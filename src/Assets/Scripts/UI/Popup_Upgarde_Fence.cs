@@ -124,7 +124,7 @@ public class Popup_Upgarade_Fence : MonoBehaviour
         }
         else
         {
-            if (Singleton<World>.Instance.levelDefenceWall < 49)
+            if (Singleton<World>.Instance.levelFence < 30)
             {
                 int tPrice = Singleton<MgrData>.Instance.GetPrice_Fence();
                 if (Singleton<World>.Instance.countFence >= tPrice)
