@@ -166,7 +166,7 @@ public class CtrDispatch : MonoBehaviour
             PanelDispatch_Item l_item = items[i];
 
             l_item.SetData();
-            l_item.gameObject.SetActive(true);
+            l_item.gameObject.SetActive(l_item.info.state != DispatchItemState.disable);
 
             if (l_item.info.state == DispatchItemState.wait)
             {
@@ -263,7 +263,7 @@ public class CtrDispatch : MonoBehaviour
                     else
                     {
                         int remain = tempSec % 10800;
-                        startTime_Dispatch = System.DateTime.Now.AddSeconds(remain);
+                        startTime_Dispatch = System.DateTime.Now.AddSeconds(10800 - remain);
                         PlayerPrefs.SetString("startTime_Dispatch", startTime_Dispatch.ToBinary().ToString());
                     }
                 }
