@@ -7,12 +7,13 @@ namespace Game.Tests
 {
 	public class ModeTests
 	{
-		// The raid from the lobby, on a save with six survivors: four survivors walk to their places and fire until the map's enemies are dead; a fifth is added and fires on command.
+		// The raid from the lobby, on a save with six survivors (a rifle and three snipers first, the chosen one a pistol): the first four, each with his own weapon's stats, not the chosen survivor's, walk to their places and fire until the map's enemies are dead; a fifth is added and fires on command.
 		[Fact]
 		public void RaidSurvivorsKillTheEnemies()
 		{
 			Play.Fresh();
-			for (int id = 0; id < 6; id++) Singleton<World>.Instance.AddNewPlayer(id, 1);
+			foreach (int id in new[] { 0, 3, 7, 11, 1, 5 }) Singleton<World>.Instance.AddNewPlayer(id, 1);
+			Singleton<World>.Instance.indexPlayer = 4;
 			Singleton<World>.Instance.SaveData();
 			Player player = Play.Restart();
 			World world = Singleton<World>.Instance;
@@ -22,6 +23,7 @@ namespace Game.Tests
 			player.Wait(30);
 			MgrPlayerRaid raid = Play.Find<MgrPlayerRaid>();
 			Assert.Equal(world.listPlayer.Take(4), raid.listPlayer.Take(4).Select(p => p.ctrPlayerAttack.playerInfo));
+			Assert.All(raid.listPlayer.Take(4), p => Assert.Equal(p.ctrPlayerAttack.playerInfo.playerWeaponType, p.data.weaponType));
 			CtrEnermy[] enemies = CtrMap_Raid.Instance.GetComponentsInChildren<CtrEnermy>(true);
 			Assert.Equal(4, enemies.Length);
 			Assert.All(enemies, e => Assert.True(e.bDie && e.health == 0f));

@@ -108,7 +108,7 @@ public class CtrPlayer_Raid : MonoBehaviour
     public void GetDataFromDB(int _id)
     {
         Debug.Log("GetDataFromDB " + _id);
-        var _playerInfo = Singleton<World>.Instance.currentPlayerInfo;
+        var _playerInfo = ctrPlayerAttack.playerInfo;
 
         var _row = Google2u.character.Instance.Rows[_id];
 
