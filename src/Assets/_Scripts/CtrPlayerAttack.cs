@@ -1199,6 +1199,9 @@ public class CtrPlayerAttack : MonoBehaviour {
 				fEffect_Spin = 1.0f - distanceForceSpin/playerData.attackRange;
 			}
 
+			float fHitDmgRate = fAddDmgRate;
+			bDeathShot = false;
+
 			//머리
 			if (layerHit == 8) {
 
@@ -1212,7 +1215,7 @@ public class CtrPlayerAttack : MonoBehaviour {
 
 				SetAddDmgRate_Head ();
 
-				fAddDmgRate *= fAddDmgRate_Head;
+				fHitDmgRate *= fAddDmgRate_Head;
 			}
 			//몸
 			else if (layerHit == 9) {
@@ -1233,7 +1236,7 @@ public class CtrPlayerAttack : MonoBehaviour {
 
 			if (!bDeathShot) {
 				
-				ctrlDmgZone.Damage (fDamage * fAddDmgRate * fEffect_Spin, posHit);
+				ctrlDmgZone.Damage (fDamage * fHitDmgRate * fEffect_Spin, posHit);
 			}
 			else {
 				
@@ -1315,6 +1318,9 @@ public class CtrPlayerAttack : MonoBehaviour {
 					fEffect_Spin = 1.0f - (distanceForceSpin/playerData.attackRange);
 				}
 
+				float fHitDmgRate = fAddDmgRate;
+				bDeathShot = false;
+
 				if (objHit != hit.collider.gameObject) {
 					bFirstZoneHit = true;
 					objHit = hit.collider.gameObject;
@@ -1335,7 +1341,7 @@ public class CtrPlayerAttack : MonoBehaviour {
 
 					SetAddDmgRate_Head ();
 
-					fAddDmgRate *= fAddDmgRate_Head;
+					fHitDmgRate *= fAddDmgRate_Head;
 
 				}
 				//몸
@@ -1357,7 +1363,7 @@ public class CtrPlayerAttack : MonoBehaviour {
 				}
 
 				if (!bDeathShot) {
-					ctrlDmgZone.Damage (fDamage * fAddDmgRate * fEffect_Spin, posHit);
+					ctrlDmgZone.Damage (fDamage * fHitDmgRate * fEffect_Spin, posHit);
 				}
 				else {
 					ctrlDmgZone.DamageSpecialBullet (playerInfo.playerWeaponType, posHit, true);
