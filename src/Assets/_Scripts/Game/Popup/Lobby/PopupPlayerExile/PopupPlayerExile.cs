@@ -62,9 +62,9 @@ public class PopupPlayerExile : MonoBehaviour
         if (countItem03 < 0)
             countItem03 = 0;
 
-        textUpgradeItem01.text = "+" + countItem03.ToString();
+        textUpgradeItem01.text = "+" + countItem01.ToString();
         textUpgradeItem02.text = "+" + countItem02.ToString();
-        textUpgradeItem03.text = "+" + countItem01.ToString();
+        textUpgradeItem03.text = "+" + countItem03.ToString();
     }
 
     public void ClickExile()
