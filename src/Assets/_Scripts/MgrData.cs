@@ -923,7 +923,7 @@ public class MgrData : Singleton<MgrData> {
 		
 		//boss map
 		float rateValueB = Google2u.headshot_rate_table.Instance.Rows [0]._rate_map_boss;
-		if (UnityEngine.Random.value < rateValueB) {
+		if (listMapId.Count > 0 && UnityEngine.Random.value < rateValueB) {
 			int piceChoice = UnityEngine.Random.Range (0, listMapId.Count);
 			mapIdBoss = listMapId [piceChoice];
 			listMapId.RemoveAt (piceChoice);
