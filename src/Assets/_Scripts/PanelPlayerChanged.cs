@@ -121,7 +121,7 @@ public class PanelPlayerChange : MonoBehaviour
     {
         for (int i = 0; i < listPlayerItem.Count; i++)
         {
-            if (_indexSelected == i)
+            if (_indexSelected == listPlayerItem[i].indexPlayer)
             {
                 listPlayerItem[i].SetCheck(true);
             }
