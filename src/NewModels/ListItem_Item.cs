@@ -463,6 +463,8 @@ public class ListItem_Item : MonoBehaviour
             {
                 bTimeCheck = false;
                 PlayerPrefs.SetString(strSaveTimeName, "empty");
+                objButtonOK.SetActive(true);
+                objWait.SetActive(false);
             }
             else
             {
