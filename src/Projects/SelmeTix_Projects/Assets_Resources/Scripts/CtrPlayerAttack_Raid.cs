@@ -799,6 +799,8 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
             Vector3 _posEnd = new Vector3(_hit.point.x, _hit.point.y, 0);
             int _layer = _hit.transform.gameObject.layer;
             float _hitDmgRateByDist = 1;
+            float _dmgRate = fAddDmgRate;
+            bDeathShot = false;
             if (playerData.weaponType == (int)PlayerInfo.PlayerWeaponType.SNIPING)
             {
                 float _distance = Vector2.Distance(pos, _hit.point);
@@ -814,7 +816,7 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
                     _objEffect.GetComponent<CtrEffect_Floor>().StartEffect(_bRight, _script.ctrEnermy.myTransform.position.y);  
                 }
                 SetAddDmgRate_Head();
-                fAddDmgRate *= fAddDmgRate_Head;
+                _dmgRate *= fAddDmgRate_Head;
 
                 
             }
@@ -835,7 +837,7 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
 
             if (bDeathShot == false)
             {
-                _script.Damage(fDamage * fAddDmgRate * _hitDmgRateByDist, _posEnd);
+                _script.Damage(fDamage * _dmgRate * _hitDmgRateByDist, _posEnd);
             }
             else
             {
@@ -895,6 +897,8 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
                 Vector3 _posEnd = new Vector3(_hit.point.x, _hit.point.y, 0);
                 int _layer = _hit.transform.gameObject.layer;
                 float _hitDmgRateByDist = 1;
+                float _dmgRate = fAddDmgRate;
+                bDeathShot = false;
                 if (playerData.weaponType == (int)PlayerInfo.PlayerWeaponType.SNIPING)
                 {
                     float _distance = Vector2.Distance(pos, _hit.point);
@@ -920,7 +924,7 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
                     }
                     
                     SetAddDmgRate_Head();
-                    fAddDmgRate *= fAddDmgRate_Head;  
+                    _dmgRate *= fAddDmgRate_Head;  
                 }
                 else if (_layer == (int)mgrLayer.Enermy_Body)
                 {
@@ -940,7 +944,7 @@ public class CtrPlayerAttack_Raid : MonoBehaviour
 
                 if (bDeathShot == false)
                 {
-                    _script.Damage(fDamage * fAddDmgRate * _hitDmgRateByDist, _posEnd);
+                    _script.Damage(fDamage * _dmgRate * _hitDmgRateByDist, _posEnd);
                 }
                 else
                 {
