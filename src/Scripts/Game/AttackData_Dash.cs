@@ -18,10 +18,12 @@ public class AttackData_Dash : MonoBehaviour
 	// Magic End
 
 	private Collider2D			collideDamage;
+	private Transform			transformAreaParent;
 
 	void Awake()
 	{
 		objArea_Damage	= transformArea.gameObject;
+		transformAreaParent	= transformArea.parent;
 		collideDamage	= transformArea.GetComponent<Collider2D>();
 		collideDamage.enabled = false;
 	}
@@ -38,7 +40,7 @@ public class AttackData_Dash : MonoBehaviour
 
 	public void SetPosition_Area(Vector3 _pos)
 	{
-		transformArea.SetParent(transformArea.parent.parent);
+		transformArea.SetParent(transformAreaParent.parent);
 		transformArea.position = _pos;
 	}
 
