@@ -114,6 +114,8 @@ public class CtrEnermyDefence : MonoBehaviour
 		if (_bChange == false)
 			return;
 
+		levelShield = _level;
+
 		// 결과 보여주기
 
 		if (levelShield == 0) {
