@@ -65,6 +65,7 @@ public class MgrTime : Singleton<MgrTime>
             _checkMonth = System.DateTime.UtcNow.Month;
             Singleton<MgrData>.Instance.ResetData_Monthly();
         }
+        PlayerPrefs.SetInt("CheckMonthly", _checkMonth);
 
         SetData_Friend();
         SetData_SpcialPack01();
