@@ -18,6 +18,9 @@ namespace Game.Tests
 		{
 			var player = Play.NewGame();
 			World world = Singleton<World>.Instance;
+			// Nothing runs short on the first day: the day's panel goes by itself.
+			player.Wait(3f);
+			Assert.False(LobbyController.instance.panelDayWarning.activeSelf);
 			Assert.Contains("textCountWater: " + world.countWater, player.Run("show LobbyMain_ResourceInfo"));
 			Assert.Contains("textWaterLeft: " + world.countWater / world.GetWasteWater() + "일치", player.Run("show LobbyMain_SurvivalInfo"));
 

@@ -105,6 +105,8 @@ public class PanelLobbyWarring : MonoBehaviour
             dayObject.transform.DOLocalMoveX(-1334f, 0.2f).SetEase(Ease.InOutCirc).SetDelay(2f).OnComplete(() =>
             {
                 dayObject.SetActive(false);
+                if (!isWarring)
+                    CloseDayInfo();
             });
         });
 
