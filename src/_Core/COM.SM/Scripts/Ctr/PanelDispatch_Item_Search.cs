@@ -151,6 +151,8 @@ public class PanelDispatch_Item_Search : MonoBehaviour {
 
         Debug.Log("SetFinishByBullet");
 
+        StopAllCoroutines();
+
         ctrDisPatchItem.info.strStartTime = "empty";
         objFinish.SetActive(true);
         objProcess.SetActive(false);
