@@ -302,6 +302,7 @@ public class MgrEnermy : MonoBehaviour {
 			}
 
 		}else{
+			bHellMode = (Singleton<MgrData>.Instance.mapIdBoss == Singleton<World>.Instance.mapID);
 			SetSearchMapSpawnData();
 
 			GetMapData(mapID);

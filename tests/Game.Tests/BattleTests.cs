@@ -69,12 +69,20 @@ namespace Game.Tests
 		[Fact]
 		public void TheWaveComesFromTheMapTableAtTheDaysLevel()
 		{
-			ToBattle();
+			var player = ToBattle();
 			MgrEnermy mgr = MgrEnermy.Instance;
 			Assert.Equal(MgrData.Instance.GetMapData(101)._enermy_count, mgr.totalCountEnermy);
 			int[] expected = Google2u.map_101.Instance.Rows.Where(r => mgr.level >= r._level_min && (r._level_max == -1 || r._level_max >= 999999999 || mgr.level <= r._level_max)).Select(r => r._enermy_id).ToArray();
 			Assert.Equal(expected, mgr.listEnermyData.Select(d => d.enermyID).ToArray());
 			Assert.All(mgr.listEnermy, e => Assert.Contains(e.id, expected));
+			// On the day's boss map the wave is twice as long and comes from the map's hell table.
+			MgrData.Instance.mapIdBoss = 101;
+			Singleton<World>.Instance.LoadScene("Play Search");
+			player.Wait(1f);
+			mgr = MgrEnermy.Instance;
+			Assert.Equal(2 * MgrData.Instance.GetMapData(101)._enermy_count, mgr.totalCountEnermy);
+			expected = Google2u.map_101_hell.Instance.Rows.Where(r => mgr.level >= r._level_min && (r._level_max == -1 || r._level_max >= 999999999 || mgr.level <= r._level_max)).Select(r => r._enermy_id).ToArray();
+			Assert.Equal(expected, mgr.listEnermyData.Select(d => d.enermyID).ToArray());
 		}
 
 		[Fact]
