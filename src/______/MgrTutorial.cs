@@ -381,7 +381,7 @@ public class MgrTutorial : Singleton<MgrTutorial>
 		}
 		else if(indexTutorial_Upgrade == 4)
 		{
-			indexTutorial = 5;
+			indexTutorial_Upgrade = 5;
 		}
 	}
 
