@@ -70,7 +70,7 @@ public class PanelLoading : MonoBehaviour
 
 		if(isAnim == true)
 		{
-			return;
+			blackdim.DOKill (true);
 		}
 		
 		isAnim = true;
