@@ -107,7 +107,7 @@ public class CtrPlayerDetail_LevelUp : MonoBehaviour
 
     public void ClickPlayerLevelUp()
     {
-        if( playerInfo.playerLevel > maxPlayerLevel )
+        if( playerInfo.playerLevel >= maxPlayerLevel )
         {
             return;
         }
