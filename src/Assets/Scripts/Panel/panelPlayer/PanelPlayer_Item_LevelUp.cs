@@ -86,7 +86,7 @@ public class PanelPlayer_Item_LevelUp : MonoBehaviour
 
     public void ClickPlayerLevelUp()
     {
-        if (playerInfo.playerLevel > maxPlayerLevel)
+        if (playerInfo.playerLevel >= maxPlayerLevel)
         {
             return;
         }
