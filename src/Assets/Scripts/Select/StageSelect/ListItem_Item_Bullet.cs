@@ -371,6 +371,8 @@ public class ListItem_Item_Bullet : MonoBehaviour
             {
                 bTimeCheck = false;
                 PlayerPrefs.SetString("startTime_bullet_ad_30", "empty");
+                objButtonOK.SetActive(true);
+                objWait.SetActive(false);
             }
             else
             {
