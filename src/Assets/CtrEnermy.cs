@@ -644,30 +644,13 @@ public class CtrEnermy : MonoBehaviour
 
 		agent.Stop();
 
-		if (data.enermyType == 1) 
+		if (data.enermyType == 1 && changeData.objType01.activeSelf) 
 		{
-			if(changeData.objType01.activeSelf) {
-				Die_ChangeMode();
-				yield return null;
-			} else {
-				if(MgrEnermy.Instance != null) {
-					MgrEnermy.Instance.KillEnermy(this);
-				}
-
-				if(bDropItem) {
-					if(objItemBox != null) {
-						objItemBox.transform.position = myTransform.position;
-					}
-					objItemBox = null;
-				}
-
-				yield return new WaitForSeconds(1.5f);
-				myGameObject.DestroyAPS();
-			}
-
+			Die_ChangeMode();
+			yield return null;
 		} 
 		//self bomb
-		else if (data.deathType == 1) 
+		else if (data.enermyType != 1 && data.deathType == 1) 
 		{
 			ctrAttack.DeathSelfBomb();
 			yield return null;
