@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 
 using Google2u;
 
@@ -1350,16 +1351,16 @@ public class World : Singleton<World> {
 			temp += "\"listPlayer_" + i.ToString () + "_wasteFood\": " + tempPlayerInfo.wasteFood + ", ";
 			temp += "\"listPlayer_" + i.ToString () + "_wasteWater\": " + tempPlayerInfo.wasteWater + ", ";
 			
-			temp += "\"listPlayer_" + i.ToString () + "_weaponDamage\": " + tempPlayerInfo.weaponDamage.ToString ("0.000") + ", ";
-			temp += "\"listPlayer_" + i.ToString () + "_headshotDamage\": " + tempPlayerInfo.headshotDamage.ToString ("0.000") + ", ";
-			temp += "\"listPlayer_" + i.ToString () + "_attackRange\": " + tempPlayerInfo.attackRange.ToString ("0.000") + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_weaponDamage\": " + tempPlayerInfo.weaponDamage.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_headshotDamage\": " + tempPlayerInfo.headshotDamage.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_attackRange\": " + tempPlayerInfo.attackRange.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			
-			temp += "\"listPlayer_" + i.ToString () + "_attackDelay\": " + tempPlayerInfo.attackDelay.ToString ("0.000") + ", ";
-			temp += "\"listPlayer_" + i.ToString () + "_reload\": " + tempPlayerInfo.reload.ToString ("0.000") + ", ";
-			temp += "\"listPlayer_" + i.ToString () + "_moveSpeed\": " + tempPlayerInfo.moveSpeed.ToString ("0.000") + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_attackDelay\": " + tempPlayerInfo.attackDelay.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_reload\": " + tempPlayerInfo.reload.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_moveSpeed\": " + tempPlayerInfo.moveSpeed.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			
-			temp += "\"listPlayer_" + i.ToString () + "_moaClick\": " + tempPlayerInfo.moaClick.ToString ("0.000") + ", ";
-			temp += "\"listPlayer_" + i.ToString () + "_moaPress\": " + tempPlayerInfo.moaPress.ToString ("0.000") + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_moaClick\": " + tempPlayerInfo.moaClick.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listPlayer_" + i.ToString () + "_moaPress\": " + tempPlayerInfo.moaPress.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			temp += "\"listPlayer_" + i.ToString () + "_penetrationRate\": " + tempPlayerInfo.penetrationRate + ", ";
 			temp += "\"listPlayer_" + i.ToString () + "_magazine\": " + tempPlayerInfo.magazine + ", ";
 			temp += "\"listPlayer_" + i.ToString () + "_burstNum\": " + tempPlayerInfo.burstNum + ", ";
@@ -1380,16 +1381,16 @@ public class World : Singleton<World> {
 			temp += "\"listSearchPlayer_" + i.ToString () + "_wasteFood\": " + tempPlayerInfo.wasteFood + ", ";
 			temp += "\"listSearchPlayer_" + i.ToString () + "_wasteWater\": " + tempPlayerInfo.wasteWater + ", ";
 			
-			temp += "\"listSearchPlayer_" + i.ToString () + "_weaponDamage\": " + tempPlayerInfo.weaponDamage.ToString ("0.000") + ", ";
-			temp += "\"listSearchPlayer_" + i.ToString () + "_headshotDamage\": " + tempPlayerInfo.headshotDamage.ToString ("0.000") + ", ";
-			temp += "\"listSearchPlayer_" + i.ToString () + "_attackRange\": " + tempPlayerInfo.attackRange.ToString ("0.000") + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_weaponDamage\": " + tempPlayerInfo.weaponDamage.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_headshotDamage\": " + tempPlayerInfo.headshotDamage.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_attackRange\": " + tempPlayerInfo.attackRange.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			
-			temp += "\"listSearchPlayer_" + i.ToString () + "_attackDelay\": " + tempPlayerInfo.attackDelay.ToString ("0.000") + ", ";
-			temp += "\"listSearchPlayer_" + i.ToString () + "_reload\": " + tempPlayerInfo.reload.ToString ("0.000") + ", ";
-			temp += "\"listSearchPlayer_" + i.ToString () + "_moveSpeed\": " + tempPlayerInfo.moveSpeed.ToString ("0.000") + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_attackDelay\": " + tempPlayerInfo.attackDelay.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_reload\": " + tempPlayerInfo.reload.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_moveSpeed\": " + tempPlayerInfo.moveSpeed.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			
-			temp += "\"listSearchPlayer_" + i.ToString () + "_moaClick\": " + tempPlayerInfo.moaClick.ToString ("0.000") + ", ";
-			temp += "\"listSearchPlayer_" + i.ToString () + "_moaPress\": " + tempPlayerInfo.moaPress.ToString ("0.000") + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_moaClick\": " + tempPlayerInfo.moaClick.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
+			temp += "\"listSearchPlayer_" + i.ToString () + "_moaPress\": " + tempPlayerInfo.moaPress.ToString ("0.000", CultureInfo.InvariantCulture) + ", ";
 			temp += "\"listSearchPlayer_" + i.ToString () + "_penetrationRate\": " + tempPlayerInfo.penetrationRate + ", ";
 			temp += "\"listSearchPlayer_" + i.ToString () + "_magazine\": " + tempPlayerInfo.magazine + ", ";
 			temp += "\"listSearchPlayer_" + i.ToString () + "_burstNum\": " + tempPlayerInfo.burstNum + ", ";
