@@ -105,6 +105,15 @@ namespace Game.Tests
 			Assert.Equal(exp, Singleton<World>.Instance.exp);
 		}
 
+		// Survivors who join in the same second still get ids of their own, by which a dispatch finds them.
+		[Fact]
+		public void SurvivorsJoiningAtOnceGetIdsOfTheirOwn()
+		{
+			Play.Fresh();
+			for (int i = 0; i < 120; i++) Singleton<World>.Instance.AddNewPlayer(0, 1);
+			Assert.Equal(120, Singleton<World>.Instance.listPlayer.Select(p => p.uniqueID).Distinct().Count());
+		}
+
 		// The time: the map's minutes times the difficulty's balance (plus the map's add), less half a percent for each tier sent; the survivors come back then.
 		[Fact]
 		public void DispatchTimeFollowsDifficultyAndTiers()

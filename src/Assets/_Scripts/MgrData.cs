@@ -1169,12 +1169,15 @@ public class MgrData : Singleton<MgrData> {
 		return null;
 	}
 
+	static int lastUniqueID;
+
 	public static int GetUniqueID ()
 	{
 		System.Random r = new System.Random ();
 		DateTime d1 = new DateTime (1970, 1, 1, 8, 0, 0, DateTimeKind.Utc);
 		double past = (System.DateTime.UtcNow - d1).TotalSeconds;
 		int random = (Convert.ToInt32 (past) + r.Next (100));
+		random = lastUniqueID = Math.Max (random, lastUniqueID + 1);
 		Debug.Log ("Generated Unique ID: " + random);
 		return random;
 	}
