@@ -800,10 +800,10 @@ public class PanelSearchVictory : MonoBehaviour
 
         _indexWifi = 1;
 
-        CheckWifi(gameObject);
-
         objButtonAd.SetActive(false);
         objButtonAd_Gift.SetActive(false);
+
+        CheckWifi(gameObject);
     }
 
     public void ClickHome()
