@@ -50,6 +50,34 @@ namespace Game.Tests
 			Assert.Equal(2, Assert.Single(Singleton<World>.Instance.listPlayer).playerID);
 		}
 
+		// A device whose language writes a decimal comma: the survivor's stats are saved so that the next start reads them.
+		[Fact]
+		public void ASaveMadeUnderADecimalCommaStartsAgain()
+		{
+			var culture = System.Globalization.CultureInfo.CurrentCulture;
+			System.Globalization.CultureInfo.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+			try
+			{
+				Play.NewGame(1).Run("quit");
+				Play.Restart().Run("click CtrTitle.ClickStart");
+				Assert.Equal("Lobby Main", Play.Scene);
+				Assert.Equal(2, Assert.Single(Singleton<World>.Instance.listPlayer).playerID);
+			}
+			finally { System.Globalization.CultureInfo.CurrentCulture = culture; }
+		}
+
+		// A mistyped command gets an error line, and the game goes on.
+		[Fact]
+		public void AMistypedCommandGetsAnErrorLine()
+		{
+			var player = Play.Fresh();
+			player.Run("click CtrStartScene.ClickStart");
+			foreach (string line in new[] { "key Escap", "wait soon", "click FirstGunControl.SelectGun one" }) Assert.StartsWith("error: ", player.Run(line));
+			player.Run("click FirstGunControl.SelectGun 1");
+			player.Run("click FirstGunControl.ClickPlayerOK");
+			Assert.Equal("Lobby Main", Play.Scene);
+		}
+
 		[Fact]
 		public void DeleteAllQuitsAndTheNextStartIsNew()
 		{
